@@ -48,9 +48,11 @@ public class ExitDialog : MonoBehaviour
     /// </summary>
     void BtnRate()
     {
-        // Closes the dialog without re-enabling PlayButton and RateUsButton.
+        // Closes the dialog and enables PlayButton and RateUsButton again, as No does.
         GameManager.Instance.b_ExitDialogEnable = false;
         iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(10, 0, 0), "easeType", iTween.EaseType.easeOutQuad, "time", 0.3f, "oncomplete", string.Empty, "oncompletetarget", gameObject));
+        GameObject.Find("PlayButton").GetComponent<tk2dButton>().enabled = true;
+        GameObject.Find("RateUsButton").GetComponent<tk2dButton>().enabled = true;
 
     }
 }

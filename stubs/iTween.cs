@@ -58,6 +58,7 @@ public class iTween : MonoBehaviour
 		iTween t = target.AddComponent<iTween>();
 		t.kind = kind;
 		t.args = args;
+		if (t.Number("delay", 0) <= 0) t.Begin();
 	}
 
 	float Number(string key, float otherwise) { return args.Contains(key) ? Convert.ToSingle(args[key]) : otherwise; }
@@ -82,7 +83,7 @@ public class iTween : MonoBehaviour
 		}
 	}
 
-	/// <summary>Takes the start value when the tween starts moving, and replaces a tween of the same kind on the object.</summary>
+	/// <summary>Takes the start value when the tween starts moving (at once when there is no delay), and replaces a tween of the same kind on the object.</summary>
 	void Begin()
 	{
 		moving = true;

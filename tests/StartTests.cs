@@ -10,9 +10,7 @@ public class StartTests
 	[Fact]
 	public void MenuRatesThenOpensLevelSelectAndLevel1()
 	{
-		Host.Reset("MainManu");
-		TsAdsManager.FirstTimeFlag = false;
-		GameManager.Instance.b_ExitDialogEnable = false;
+		Game.Reset("MainManu");
 		Host.SceneLoaded = Scenes.Build;
 		Scenes.MainMenu();
 		Host.Seconds(1.5f);

@@ -61,6 +61,9 @@ namespace UnityEngine
 			return done();
 		}
 
+		/// <summary>The object's components of that type, in the order they were added.</summary>
+		public static T[] Components<T>(GameObject target) { return target.components.OfType<T>().ToArray(); }
+
 		/// <summary>The screen point of a world point, through Camera.main.</summary>
 		public static Vector3 ScreenPoint(Vector3 world) { return Camera.main.WorldToScreenPoint(world); }
 
