@@ -47,9 +47,8 @@ public class MudScript : MonoBehaviour {
 						GameObject.Find("mud1").transform.localScale = new Vector2(0,0);
 						GameObject.Find("stone layer1").transform.localScale = new Vector2(0,0);
 						GameObject.Find("hole1").transform.localScale = new Vector2(0,0);
-						// The blocks below are separate ifs, not else-ifs. Once mudCounter rises
-						// here, the same collision also runs the next block and takes the first
-						// shrink off the next patch.
+						// The blocks below are else-ifs, so the collision that clears this patch
+						// leaves the next one whole.
 						RollerMove.mudCounter += 1;
 						print ("mudCounter " + RollerMove.mudCounter);
 						// The scale is reset so the next patch starts at full size. The third
@@ -61,7 +60,7 @@ public class MudScript : MonoBehaviour {
 
 		//on second roll in mud sequence
 
-		if((other.gameObject.name == "Roller") && RollerMove.mudCounter == 1)
+		else if((other.gameObject.name == "Roller") && RollerMove.mudCounter == 1)
 			{
 
 				if(MudScale > 0)
@@ -88,7 +87,7 @@ public class MudScript : MonoBehaviour {
 			}
 
 		//on third and last roll in mud sequence
-		if((other.gameObject.name == "Roller") && RollerMove.mudCounter == 2)
+		else if((other.gameObject.name == "Roller") && RollerMove.mudCounter == 2)
 		{
 
 			if(MudScale > 0)
