@@ -25,11 +25,11 @@ static class Game
 		return go;
 	}
 
-	/// <summary>The level's camera, named "Camera" and tagged MainCamera, and the music object with AudioScript.</summary>
-	public static AudioScript Level(string scene, float cameraX = 0)
+	/// <summary>The level's camera, tagged MainCamera, and the music object with AudioScript.</summary>
+	public static AudioScript Level(string scene, float cameraX = 0, string cameraName = "Camera")
 	{
 		Reset(scene);
-		GameObject camera = Make("Camera", cameraX, 0.82f, -10);
+		GameObject camera = Make(cameraName, cameraX, 0.82f, -10);
 		camera.tag = "MainCamera";
 		camera.AddComponent<Camera>();
 		return Make("Music").AddComponent<AudioScript>();
@@ -37,6 +37,13 @@ static class Game
 
 	/// <summary>The sources AudioScript makes, in its order: 0 music, 1 click, 2 up, 3 down, 4 match, 5-9 praise, 10 truck, 11 stone.</summary>
 	public static AudioSource[] Sounds(AudioScript audio) { return Host.Components<AudioSource>(audio.gameObject); }
+
+	/// <summary>Drags the object onto the target and reports that they touch.</summary>
+	public static void Drop(GameObject dragged, GameObject target)
+	{
+		Host.Drag(dragged, target.transform.position);
+		Host.Touch(dragged, target);
+	}
 
 	public static int Praises(AudioScript audio) { return Sounds(audio).Skip(5).Take(5).Sum(s => s.plays); }
 }
