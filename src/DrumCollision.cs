@@ -16,7 +16,8 @@ public class DrumCollision : MonoBehaviour
     /// </summary>
     public static int counter = 0;
     /// <summary>
-    /// Per-instance timer for the return slide, set back to 0 after each slide.
+    /// Per-instance timer for the return slide, set back to 0 after each slide. Only the moving
+    /// drum's own instance advances it, so each slide starts from 0.
     /// </summary>
     float ctimer = 0;
     void Start()
@@ -211,7 +212,7 @@ public class DrumCollision : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
     {
-        if (counter == 1)
+        if (counter == 1 && gameObject == drum1)
         {
             print("dd");
             // Lerp clamps t at 1, so the slide takes about one second. At ctimer 0.5, drum1 is at
@@ -233,7 +234,7 @@ public class DrumCollision : MonoBehaviour
             }
            
         }
-        else if (counter == 3)
+        else if (counter == 3 && gameObject == drum2)
         {
             print("dd");
             ctimer += Time.deltaTime * 1;
@@ -250,7 +251,7 @@ public class DrumCollision : MonoBehaviour
             }
 
         }
-        else if (counter == 5)
+        else if (counter == 5 && gameObject == drum3)
         {
 
             print("dd");

@@ -246,9 +246,9 @@ public class Level5_2 : MonoBehaviour {
 					GameObject.Find ("Main Camera").transform.localPosition = new Vector3 (-9.56f, 0.76f, -10);
 				}
 			}
-			// Start reached. Both branches stop the roller, hide its buttons and slide NextButton
-			// in. Only the first also resets the position, re-arms the buttons and increments
-			// RollerCounter.
+			// Start reached. Both branches stop the roller and slide NextButton in. The first also
+			// resets the position, re-arms the buttons for the second run and increments
+			// RollerCounter; the second hides the roller's buttons.
 			if(GameObject.Find("Roller").transform.localPosition.x<=-9.3f){
 				if(RollerCounter==0){
 					AudioScript.instance.playMusic(-20);
@@ -264,7 +264,6 @@ public class Level5_2 : MonoBehaviour {
 					GameObject.Find ("leftRoller").GetComponent<Button> ().interactable = false;
 					GameObject.Find ("Roller").transform.localPosition = new Vector3 (-9.25f, 0.82f, -3);
 					RollerCounter++;
-					RollerButtons.SetActive(false);
 					// When the slide ends, iTween calls effect on this object to add ButtonEffect
 					// to NextButton.
 					iTween.MoveTo(GameObject.Find("NextButton"),iTween.Hash("x",374f,"y",-224f,"time",1f,"islocal", true,"easetype",iTween.EaseType.linear,"oncomplete","effect","oncompleteTarget",this.gameObject));
