@@ -258,8 +258,7 @@ public class foothPathCollision : MonoBehaviour
 						GameObject.Find ("indicator").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, 0f);
 						gameObject.GetComponent<SpriteRenderer> ().sortingOrder = 16;
 						Destroy (GameObject.Find ("lights3").GetComponent<Level6_Drag> ());
-						// This branch disables the collider of "foot path11", not "lights3".
-						GameObject.Find ("foot path11").GetComponent<BoxCollider> ().enabled = false;
+						GameObject.Find ("lights3").GetComponent<BoxCollider> ().enabled = false;
 						iTween.MoveTo1 (GameObject.Find ("lights3"), iTween.Hash ("x", 26.69f, "y", 1.1f, "time", 0.5f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
 						// The last pan also brings the camera to z -4; its "nextButton" callback
 						// is what ends the level.
