@@ -35,7 +35,7 @@ public class Level5Tests
 		foreach (GameObject c in new[] { level.c1, level.c2, level.c3 }) c.transform.parent = bottom.transform;
 		foreach (string name in new[] { "MatchBox", "Drum1", "Drum2", "Drum3" })
 		{
-			GameObject go = Game.Make(name, name == "MatchBox" ? -5 : -2 * name[4]);
+			GameObject go = Game.Make(name, name == "MatchBox" ? -5 : -12 + 2 * (name[4] - '0'));
 			go.AddComponent<BoxCollider>();
 			Level5_Trigger t = go.AddComponent<Level5_Trigger>();
 			t.craneButtons = level.craneButtons;
