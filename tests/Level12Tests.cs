@@ -219,4 +219,16 @@ public class Level12Tests
 		Assert.Equal(0, ParentScript.counter + RollerMove.mudCounter + BulldozerMove2.bulldozerCounter);
 		Assert.Equal("Selection", Host.ActiveScene);
 	}
+
+	[Fact]
+	public void NextLevelNeverLowersSavedProgress()
+	{
+		Game.Reset("Level2");
+		PlayerPrefs.SetInt("Levels", 5);
+		GameObject level = Game.Make("level");
+		level.AddComponent<level22>().nextLevel();
+		level.AddComponent<Level3>().nextLevel();
+		level.AddComponent<Level4>().nextLevel();
+		Assert.Equal(5, PlayerPrefs.GetInt("Levels"));
+	}
 }
