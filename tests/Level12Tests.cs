@@ -43,7 +43,7 @@ public class Level12Tests
 		Assert.Equal(2, TriggerScript.vlcCounter);
 		Assert.NotNull(tape.GetComponent<Level1_Drag>());
 		Assert.Equal(1f, GameObject.Find("indicator").GetComponent<SpriteRenderer>().color.a);
-		Host.Drag(tape, new Vector3(-8, 0.6f));
+		Host.Drag(tape, new Vector3(-8, 0.6f, 0));
 		Host.Step();
 		Assert.Equal(-6.21f, tape.transform.localPosition.x, 3);
 

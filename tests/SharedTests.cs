@@ -26,14 +26,14 @@ public class SharedTests
 		drag.ActionMoveEvent += () => moves++;
 		drag.ActionUpEvent += () => ups++;
 		Host.Step();
-		Host.Press(box, Host.ScreenPoint(new Vector3(1.5f, 1.2f)));
-		Host.MoveMouse(Host.ScreenPoint(new Vector3(3.5f, 2.2f)));
+		Host.Press(box, Host.ScreenPoint(new Vector3(1.5f, 1.2f, 0)));
+		Host.MoveMouse(Host.ScreenPoint(new Vector3(3.5f, 2.2f, 0)));
 		Assert.Equal(new Vector3(3, 2, 0).ToString(), box.transform.position.ToString());
 		Host.Release();
 		Assert.Equal(new[] { 1, 1, 1 }, new[] { downs, moves, ups });
 
 		GameObject plain = With<Drag>("plain");
-		Host.Drag(plain, new Vector3(-2, 1));
+		Host.Drag(plain, new Vector3(-2, 1, 0));
 		Assert.Equal(-2f, plain.transform.position.x, 3);
 	}
 

@@ -183,7 +183,6 @@ namespace UnityEngine
 		internal bool done;
 		internal int frame;
 		internal double resumeAt;
-		internal Coroutine waitingFor;
 	}
 
 	public sealed class WaitForSeconds : YieldInstruction
@@ -275,7 +274,6 @@ namespace UnityEngine
 			object y = c.routine.Current;
 			c.frame = frame + 1;
 			c.resumeAt = y is WaitForSeconds w ? Time.now + w.seconds : 0;
-			c.waitingFor = y as Coroutine;
 		}
 
 		internal static void Frame()
@@ -298,7 +296,7 @@ namespace UnityEngine
 					c.done = true;
 					continue;
 				}
-				if (frame >= c.frame && Time.now >= c.resumeAt - 1e-6 && (c.waitingFor == null || c.waitingFor.done)) Resume(c);
+				if (frame >= c.frame && Time.now >= c.resumeAt - 1e-6) Resume(c);
 			}
 			coroutines.RemoveAll(c => c.done);
 			foreach (Pending p in invokes.Where(p => Time.now >= p.at - 1e-6).ToList())
