@@ -48,8 +48,9 @@ public class ExitDialog : MonoBehaviour
     /// </summary>
     void BtnRate()
     {
-        // Closes the dialog and enables PlayButton and RateUsButton again, as No does.
+        // Closes the dialog, opens the store page and enables PlayButton and RateUsButton again.
         GameManager.Instance.b_ExitDialogEnable = false;
+        TsAdsManager.RateUs();
         iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(10, 0, 0), "easeType", iTween.EaseType.easeOutQuad, "time", 0.3f, "oncomplete", string.Empty, "oncompletetarget", gameObject));
         GameObject.Find("PlayButton").GetComponent<tk2dButton>().enabled = true;
         GameObject.Find("RateUsButton").GetComponent<tk2dButton>().enabled = true;

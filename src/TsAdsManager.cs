@@ -249,7 +249,7 @@ public class TsAdsManager : MonoBehaviour {
 		 	Application.OpenURL("market://search?q=pub:JalvaNex");
 
 			}
-			else if (AccountNameLoc.Equals("DorralorStudio")) {
+			else if (AccountNameLoc.Equals("GarleTec")) {
 
 			Application.OpenURL("market://search?q=pub:Dorralor Studio");
 			

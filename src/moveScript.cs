@@ -50,6 +50,17 @@ public class moveScript : MonoBehaviour {
 		GameObject.Find ("NextButton").AddComponent<ButtonEffect> ();
 	}
 
+	public void nextLevel()
+	{
+		TriggerScript.vlcCounter = 1;
+		// Only raises the saved progress, so replaying this level never relocks later ones.
+		if(PlayerPrefs.GetInt("Levels")<1)
+		{
+			PlayerPrefs.SetInt("Levels", 1);
+		}
+		Application.LoadLevel("Selection");
+	}
+
 	void Update () 
 	{
 

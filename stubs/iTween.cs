@@ -121,8 +121,8 @@ public class iTween : MonoBehaviour
 			return;
 		}
 		int cycle = (int)Math.Floor(phase);
-		float f = Ease(phase - cycle);
-		Value = loop == LoopType.pingPong && cycle % 2 == 1 ? to + (from - to) * f : from + (to - from) * f;
+		float t = phase - cycle;
+		Value = from + (to - from) * Ease(loop == LoopType.pingPong && cycle % 2 == 1 ? 1 - t : t);
 	}
 
 	float Ease(float t)

@@ -17,6 +17,7 @@ public class FrameTests
 		GameObject rate = Scenes.Button("RateUsButton", menu, "rateus");
 		GameObject dialog = Game.Make("ExitDialog", 10);
 		dialog.AddComponent<ExitDialog>();
+		new GameObject("ads").AddComponent<TsAdsManager>().GooglePackage = "com.example.game";
 		GameObject yes = Scenes.Button("Yes", dialog, "BtnYes"), no = Scenes.Button("No", dialog, "BtnNo"), rateIt = Scenes.Button("Rate", dialog, "BtnRate");
 
 		Host.HoldKey(KeyCode.Escape);
@@ -42,6 +43,7 @@ public class FrameTests
 		Host.Step();
 		Host.ReleaseKey(KeyCode.Escape);
 		Host.Click(rateIt);
+		Assert.Equal(Enumerable.Repeat("market://details?id=com.example.game", 2), Host.OpenedUrls);
 		Host.Seconds(0.5f);
 		Assert.Equal(10f, dialog.transform.position.x, 4);
 		Assert.True(play.GetComponent<tk2dButton>().enabled && rate.GetComponent<tk2dButton>().enabled);
@@ -122,6 +124,12 @@ public class FrameTests
 		GameManager.Instance.b_ExitDialogEnable = true;
 		TsAdsManager.RateUs();
 		Assert.Equal(new[] { "market://details?id=com.example.game", "market://search?q=pub:BrameFen" }, Host.OpenedUrls);
+
+		Game.Reset("MainManu");
+		new GameObject("ads").AddComponent<TsAdsManager>().GameAccount = AccountName.GarleTec;
+		Host.Step();
+		TsAdsManager.LoadMoreFun();
+		Assert.Equal("market://search?q=pub:Dorralor Studio", Host.OpenedUrls.Single());
 	}
 
 	[Fact]
@@ -135,6 +143,7 @@ public class FrameTests
 		Assert.Equal(12, s.Length);
 		Host.Step();
 		Assert.True(s[0].isPlaying);
+		Assert.Equal(1, s[0].plays);
 
 		audio.playMusic(0);
 		audio.playMusic(50);
@@ -149,11 +158,11 @@ public class FrameTests
 		}
 		audio.playMusic(10);
 		Assert.Equal(1, Game.Praises(audio));
-		audio.playMusic(-60);
+		Assert.False(s[11].isPlaying);
 		audio.playMusic(60);
 		audio.playMusic(60);
 		Assert.True(s[11].isPlaying);
-		Assert.Equal(2, s[11].plays);
+		Assert.Equal(1, s[11].plays);
 		audio.playMusic(-60);
 		Assert.False(s[11].isPlaying);
 		int before = s.Sum(x => x.plays);

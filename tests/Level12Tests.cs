@@ -85,6 +85,9 @@ public class Level12Tests
 		trash.AddComponent<BoxCollider2D>();
 		trash.AddComponent<ParentScript>();
 		GameObject next = Game.Make("NextButton", 600, -224);
+		tk2dButton nextButton = next.AddComponent<tk2dButton>();
+		nextButton.targetObject = dozer;
+		nextButton.messageName = "nextLevel";
 		Host.Step();
 
 		move.MoveStraight();
@@ -116,6 +119,15 @@ public class Level12Tests
 		Host.Seconds(1.1f);
 		Assert.Equal(273f, next.transform.localPosition.x, 3);
 		Assert.Equal(-171f, next.transform.localPosition.y, 3);
+
+		TriggerScript.vlcCounter = 3;
+		Host.SceneLoaded = Scenes.Build;
+		Host.Click(next);
+		Host.Step(2);
+		Assert.Equal("Selection", Host.ActiveScene);
+		Assert.Equal(1, PlayerPrefs.GetInt("Levels"));
+		Assert.Equal(1, TriggerScript.vlcCounter);
+		Assert.True(GameObject.Find("Level2").GetComponent<tk2dButton>().enabled);
 	}
 
 	[Fact]
@@ -226,6 +238,7 @@ public class Level12Tests
 		Game.Reset("Level2");
 		PlayerPrefs.SetInt("Levels", 5);
 		GameObject level = Game.Make("level");
+		level.AddComponent<moveScript>().nextLevel();
 		level.AddComponent<level22>().nextLevel();
 		level.AddComponent<Level3>().nextLevel();
 		level.AddComponent<Level4>().nextLevel();

@@ -45,6 +45,7 @@ public class SharedTests
 		GameObject left = With<LeftArrowEffect>("left", 2, 3), loop = With<LoopRotate>("loop"), rotation = With<Rotation>("rotation");
 		GameObject pulse = With<ScaleBtnEffect>("pulse"), anit = With<anitRotation>("anit"), antiClock = With<antiClockRotation>("antiClock");
 		GameObject anti = With<antiRotation>("anti"), rotBack = With<rot>("rot"), scroll = With<ScrollScript>("scroll", 1);
+		pulse.transform.localScale = new Vector3(0.8f, 0.8f, 1);
 		Host.Step();
 		Assert.Equal(5f, Angle(button), 2);
 
@@ -59,7 +60,7 @@ public class SharedTests
 		Assert.Equal(0.99f, arrow.transform.localScale.x, 3);
 		Host.Seconds(0.5f);
 		Assert.Equal(3f, down.transform.position.y, 3);
-		Assert.Equal(1f, pulse.transform.localScale.x, 3);
+		Assert.Equal(0.8f, pulse.transform.localScale.x, 3);
 		Assert.Equal(205f, Angle(rotation), 1);
 		Assert.Equal(155f, Angle(anit), 1);
 		Assert.Equal(30f, Angle(antiClock), 1);
@@ -76,6 +77,11 @@ public class SharedTests
 		Assert.Equal(5f, swing.Max(), 0);
 		Host.Seconds(22.6f);
 		Assert.InRange(Angle(loop), 0, 5);
+		for (int i = 0; i < 120; i++)
+		{
+			Host.Step();
+			Assert.InRange(System.Math.Round(pulse.transform.localScale.x, 2), 0.8, 1.21);
+		}
 	}
 
 	[Fact]

@@ -69,7 +69,7 @@ namespace UnityEngine
 
 	public class AudioClip : Object { }
 
-	/// <summary>Plays until stopped; a source that is set to play on awake starts on its first frame.</summary>
+	/// <summary>Plays from a call to Play until stopped.</summary>
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip { get; set; }
@@ -87,11 +87,6 @@ namespace UnityEngine
 		}
 
 		public void Stop() { isPlaying = false; }
-
-		internal override void FirstFrame()
-		{
-			if (playOnAwake) Play();
-		}
 	}
 
 	/// <summary>An orthographic camera over Screen.width x Screen.height.</summary>
