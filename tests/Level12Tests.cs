@@ -84,10 +84,8 @@ public class Level12Tests
 		GameObject trash = Game.Make("trash", -5, 0.3f);
 		trash.AddComponent<BoxCollider2D>();
 		trash.AddComponent<ParentScript>();
-		GameObject next = Game.Make("NextButton", 600, -224);
-		tk2dButton nextButton = next.AddComponent<tk2dButton>();
-		nextButton.targetObject = dozer;
-		nextButton.messageName = "nextLevel";
+		GameObject next = Scenes.Button("NextButton", dozer, "nextLevel");
+		next.transform.localPosition = new Vector3(600, -224, 0);
 		Host.Step();
 
 		move.MoveStraight();
