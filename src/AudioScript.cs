@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class AudioScript : MonoBehaviour {
 
-    public AudioClip bgMusic,buttonClick,Down,Up,matchBoxStick,appreciationSound1,appreciationSound2,appreciationSound3,appreciationSound4,appreciationSound5,truckSound,stoneSound;
+    public AudioClip bgMusic,buttonClick,Down,Up,matchBoxStick,appreciationSound1,appreciationSound2,appreciationSound3,appreciationSound4,appreciationSound5,truckSound,stoneSound,busIdle;
 	AudioSource bgMusicAudioSource,buttonClickSource,busIdleSource,UpAudioSource,DownAudioSource,plasticMouldAudiioSource, appreciationAudioSource1,appreciationAudioSource2,appreciationAudioSource3,appreciationAudioSource4,appreciationAudioSource5,truckSoundAudioSource,matchBoxStickAudioSource,stoneSoundAudioSource;
 
 	 public static AudioScript instance;
@@ -53,6 +53,8 @@ public class AudioScript : MonoBehaviour {
 		// Loops until playMusic(-20) stops it.
 		truckSoundAudioSource= getAudioSource(truckSound,true,false,2f);
 		stoneSoundAudioSource=getAudioSource(stoneSound,true,true,2f);
+		// Loops until playMusic(-2) stops it.
+		busIdleSource=getAudioSource(busIdle,true,false,2f);
 		
 	}
 

@@ -34,6 +34,9 @@ public class FinalScene : MonoBehaviour
         // Only the camera tween names a callback. truck1 hands to truck2 and truck2 back to
         // truck1, so the drive repeats every 10 s while the scene is open.
         iTween.MoveTo1(GameObject.Find("Main Camera"), iTween.Hash("x", -9.57f, "y", 0.82f, "z", -10f, "time", 5f, "Islocal",true,"easetype", iTween.EaseType.linear, "oncomplete", "truck2", "oncompleteTarget", gameObject));
+        // The last pass's Rotation goes first, so each wheel keeps one whatever the number of passes.
+        Destroy(GameObject.Find("front1").GetComponent<Rotation>());
+        Destroy(GameObject.Find("back1").GetComponent<Rotation>());
         GameObject.Find("front1").AddComponent<Rotation>();
         GameObject.Find("back1").AddComponent<Rotation>();
         iTween.MoveTo1(GameObject.Find("Tractor3"), iTween.Hash("x", 19.03f, "y", -1.46f, "time", 5f, "Islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "", "oncompleteTarget", gameObject));

@@ -157,7 +157,8 @@ public class RollerMove : MonoBehaviour
                 AudioScript.instance.playMusic(-20);
                 Stop();
             }
-            // Final stage: finish the level, show the NextButton and play the burst effects.
+            // Final stage: the roller runs on to 7.1, then the level finishes, shows the NextButton
+            // and plays the burst effects.
             if (mudCounter == 3)
             {
                 if (GameObject.Find("Roller").transform.localPosition.x >= 7.1f)
@@ -169,10 +170,6 @@ public class RollerMove : MonoBehaviour
                         bullDozerPosition += 0.1f;
                         gameObject.transform.localPosition = new Vector2(bullDozerPosition, -0.5937253f);
                    
-                }
-                else
-                {
-                }
                 GameObject.Find("LeftRoller").GetComponent<UnityEngine.UI.Button>().interactable = false;
                 tempLeftButton.SetActive(true);
                 AudioScript.instance.playMusic(-20);
@@ -186,6 +183,10 @@ public class RollerMove : MonoBehaviour
                 // Camera value reset so the next run starts from the left edge.
                 CameraPosition = -9.56f;
                 Stop();
+                }
+                else
+                {
+                }
 
             }
         }
@@ -208,6 +209,7 @@ public class RollerMove : MonoBehaviour
                 if (GameObject.Find("Camera").transform.position.x <= -9.55f)
                 {
                     GameObject.Find("Camera").transform.localPosition = new Vector3(-9.56f, 0.82f, -10f);
+                    CameraPosition = -9.56f;
                 }
                 // Per-stage back stop points, mirroring the forward ones; the right button hides
                 // again once the roller is behind its stage start.

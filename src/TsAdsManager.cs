@@ -60,9 +60,17 @@ public class TsAdsManager : MonoBehaviour {
 			AccountNameLoc = GameAccount.ToString ();
 			GameGenreLoc = GameGenre.ToString ();
 
+			#if UNITY_IOS
+			AMBannerLoc = APBannerID;
+			AMInterstitialLoc = APInterstitialID;
+			#else
 			AMBannerLoc = PSBannerID;
 			AMInterstitialLoc = PSInterstitialID;
+			#endif
 			AndroidUnityIDLoc = PSUnityID;
+			IOSUnityIDLoc = APUnityID;
+			AppleUrlLoc = AppleURL;
+			BannerTestLoc = IOSBannerTest;
 			GooglePackageLoc = GooglePackage;
 
 			InitializeAdmobBanner ();

@@ -83,6 +83,7 @@ public class moveScript : MonoBehaviour {
 				if(GameObject.Find ("Camera").transform.position.x>=4.25f)
 				{
 					GameObject.Find ("Camera").transform.localPosition = new Vector3(4.24f,0.82f,-10);
+					CameraPosition = 4.24f;
 				}
 			}
 			if(GameObject.Find ("BullDozer1").transform.position.x>=13.27f)

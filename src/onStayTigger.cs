@@ -4,7 +4,8 @@ public class onStayTigger : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-	
+        // Stopped once here, so the particle shows only after a purple contact plays it.
+        GameObject.Find("PurpleParticle").GetComponent<ParticleSystem>().Stop();
 	}
 
     void OnTriggerEnter(Collider other)
@@ -19,7 +20,6 @@ public class onStayTigger : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        // Stopped every frame, so a Play from OnTriggerEnter lasts only until the next Update.
-        GameObject.Find("PurpleParticle").GetComponent<ParticleSystem>().Stop();
+	
 	}
 }

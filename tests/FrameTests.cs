@@ -140,7 +140,7 @@ public class FrameTests
 		music.AddComponent<BgSoundController>();
 		AudioScript audio = music.AddComponent<AudioScript>();
 		AudioSource[] s = Game.Sounds(audio);
-		Assert.Equal(12, s.Length);
+		Assert.Equal(13, s.Length);
 		Host.Step();
 		Assert.True(s[0].isPlaying);
 		Assert.Equal(1, s[0].plays);
@@ -148,9 +148,9 @@ public class FrameTests
 		audio.playMusic(0);
 		audio.playMusic(50);
 		Assert.Equal(2, s[1].plays);
-		foreach (int code in new[] { 3, 4, 5, 20 })
+		foreach (int code in new[] { 2, 3, 4, 5, 20 })
 		{
-			AudioSource source = s[code == 20 ? 10 : code == 3 ? 3 : code == 4 ? 2 : 4];
+			AudioSource source = s[code == 2 ? 12 : code == 20 ? 10 : code == 3 ? 3 : code == 4 ? 2 : 4];
 			audio.playMusic(code);
 			Assert.True(source.isPlaying);
 			audio.playMusic(-code);
@@ -203,6 +203,7 @@ public class FrameTests
 		Host.Seconds(5f);
 		Assert.InRange(camera.transform.localPosition.x, 1.2f, 1.53f);
 		Assert.InRange(GameObject.Find("Tracktor1").transform.localPosition.x, 17.5f, 18.42f);
+		Assert.Single(Host.Components<Rotation>(GameObject.Find("front1")));
 
 		Host.Click(rate);
 		Assert.Equal("market://details?id=com.example.game", Host.OpenedUrls.Single());

@@ -35,7 +35,7 @@ static class Game
 		return Make("Music").AddComponent<AudioScript>();
 	}
 
-	/// <summary>The sources AudioScript makes, in its order: 0 music, 1 click, 2 up, 3 down, 4 match, 5-9 praise, 10 truck, 11 stone.</summary>
+	/// <summary>The sources AudioScript makes, in its order: 0 music, 1 click, 2 up, 3 down, 4 match, 5-9 praise, 10 truck, 11 stone, 12 bus idle.</summary>
 	public static AudioSource[] Sounds(AudioScript audio) { return Host.Components<AudioSource>(audio.gameObject); }
 
 	/// <summary>Drags the object onto the target and reports that they touch.</summary>

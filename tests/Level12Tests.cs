@@ -112,6 +112,8 @@ public class Level12Tests
 		Assert.NotEmpty(Host.Components<ButtonEffect>(next));
 
 		move.moveBack();
+		Host.Step();
+		Assert.InRange(camera.transform.position.x, 4.1f, 4.25f);
 		Assert.True(Host.RunUntil(() => move.left.activeSelf, 20));
 		Assert.InRange(dozer.transform.position.x, -18.7f, -18.52f);
 		Host.Seconds(1.1f);
@@ -208,6 +210,14 @@ public class Level12Tests
 			rolling.MoveStraight();
 			Host.RunUntil(() => !rolling.moveForward);
 			Assert.InRange(roller.transform.localPosition.x, marks[i], marks[i] + 0.11f);
+			if (i == 1)
+			{
+				rolling.moveBack();
+				Host.RunUntil(() => !rolling.MoveBackWard);
+				rolling.MoveStraight();
+				Host.RunUntil(() => !rolling.moveForward);
+				Assert.InRange(camera.transform.position.x, -5.8f, -5.5f);
+			}
 			Host.Touch(roller, muds[i + 1]);
 			Assert.Equal(0.905f, muds[i + 1].transform.localScale.x, 3);
 			Assert.Equal(0.905f, holes[i + 1].transform.localScale.x, 3);
@@ -217,7 +227,7 @@ public class Level12Tests
 			if (i < 2) Assert.Equal(1f, muds[i + 2].transform.localScale.x);
 		}
 		rolling.MoveStraight();
-		Host.Step();
+		Host.RunUntil(() => !rolling.moveForward);
 		Assert.False(GameObject.Find("LeftRoller").GetComponent<Button>().interactable);
 		Assert.False(move.rollerButtons.activeSelf);
 		Host.Seconds(1.1f);

@@ -113,7 +113,7 @@ public class SharedTests
 	}
 
 	[Fact]
-	public void CracksBreakWithTheirParticlesAndPurplesSparkOneFrame()
+	public void CracksBreakWithTheirParticlesAndPurplesSpark()
 	{
 		Game.Reset("Level1");
 		GameObject hammer = With<CollisionScript>("hammer");
@@ -131,12 +131,13 @@ public class SharedTests
 		a.AddComponent<BoxCollider>();
 		a.tag = b.tag = "purple";
 		ParticleSystem spark = GameObject.Find("PurpleParticle").GetComponent<ParticleSystem>();
+		spark.Play();
+		Host.Step();
 		Host.Touch(a, grey);
 		Assert.False(spark.isPlaying);
 		Host.Touch(a, b);
-		Assert.True(spark.isPlaying);
 		Host.Step();
-		Assert.False(spark.isPlaying);
+		Assert.True(spark.isPlaying);
 	}
 
 	[Fact]
