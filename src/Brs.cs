@@ -32,9 +32,9 @@ public class Brs : MonoBehaviour {
 
 			// iTween calls complete1 on this object by name when the 5 second move ends, so the
 			// method name must match.
-			iTween.MoveTo1(GameObject.Find("brush"),iTween.Hash("x",  14.83f,"y",1.11f,"time",5f, "easetype", iTween.EaseType.easeInOutExpo,"oncomplete", "complete1", "oncompleteTarget", gameObject));
-			iTween.MoveTo1(GameObject.Find("DepthMask1"),iTween.Hash("x",  28.17491f,"y",0.5846346f,"z",-0.643751f,"time",5.2f,"delay",0.01f, "easetype", iTween.EaseType.easeInOutExpo,"oncomplete","", "oncompleteTarget", gameObject));
-			iTween.MoveTo1(GameObject.Find("Main Camera"),iTween.Hash("x",  4.1f,"y",0.82f,"z",-5f,"time",4f, "easetype", iTween.EaseType.easeInOutExpo,"oncomplete","", "oncompleteTarget", gameObject));
+			iTween.MoveTo(GameObject.Find("brush"),iTween.Hash("x",  14.83f,"y",1.11f,"time",5f, "easetype", iTween.EaseType.easeInOutExpo,"oncomplete", "complete1", "oncompleteTarget", gameObject));
+			iTween.MoveTo(GameObject.Find("DepthMask1"),iTween.Hash("x",  28.17491f,"y",0.5846346f,"z",-0.643751f,"time",5.2f,"delay",0.01f, "easetype", iTween.EaseType.easeInOutExpo,"oncomplete","", "oncompleteTarget", gameObject));
+			iTween.MoveTo(GameObject.Find("Main Camera"),iTween.Hash("x",  4.1f,"y",0.82f,"z",-5f,"time",4f, "easetype", iTween.EaseType.easeInOutExpo,"oncomplete","", "oncompleteTarget", gameObject));
 
 				// Raised before complete1 runs, so it reads 1 after childDown and 2 after
 				// childUp1.
@@ -53,9 +53,9 @@ public class Brs : MonoBehaviour {
 			GameObject.Find("brush").transform.localPosition = new Vector3(-14.05f,-1.59f,-4f);		
 
 
-			iTween.MoveTo1(GameObject.Find("brush"),iTween.Hash("x",  14.83f,"y", -1.59f,"time",5f, "easetype", iTween.EaseType.easeInOutExpo,"oncomplete", "complete1", "oncompleteTarget", gameObject));
-			iTween.MoveTo1(GameObject.Find("DepthMask2"),iTween.Hash("x",  33f,"y",-2.194624f,"z",4.219864f,"time",6.5f,"delay",0.01f, "easetype", iTween.EaseType.easeInOutExpo,"oncomplete","", "oncompleteTarget", gameObject));
-			iTween.MoveTo1(GameObject.Find("Main Camera"),iTween.Hash("x",  4.1f,"y",0.82f,"z",-10f,"time",4f, "easetype", iTween.EaseType.easeInOutExpo,"oncomplete","", "oncompleteTarget", gameObject));
+			iTween.MoveTo(GameObject.Find("brush"),iTween.Hash("x",  14.83f,"y", -1.59f,"time",5f, "easetype", iTween.EaseType.easeInOutExpo,"oncomplete", "complete1", "oncompleteTarget", gameObject));
+			iTween.MoveTo(GameObject.Find("DepthMask2"),iTween.Hash("x",  33f,"y",-2.194624f,"z",4.219864f,"time",6.5f,"delay",0.01f, "easetype", iTween.EaseType.easeInOutExpo,"oncomplete","", "oncompleteTarget", gameObject));
+			iTween.MoveTo(GameObject.Find("Main Camera"),iTween.Hash("x",  4.1f,"y",0.82f,"z",-10f,"time",4f, "easetype", iTween.EaseType.easeInOutExpo,"oncomplete","", "oncompleteTarget", gameObject));
 
 				childCounter++;
 			print("childCounter "+childCounter);
@@ -70,7 +70,7 @@ public class Brs : MonoBehaviour {
 
 	public void complete1(){
 
-			iTween.MoveTo1(GameObject.Find("Main Camera"),iTween.Hash("x",  -9.56f,"y",0.82f,"z",-10f,"time",2f, "easetype", iTween.EaseType.easeInOutExpo,"oncomplete","", "oncompleteTarget", gameObject));		
+			iTween.MoveTo(GameObject.Find("Main Camera"),iTween.Hash("x",  -9.56f,"y",0.82f,"z",-10f,"time",2f, "easetype", iTween.EaseType.easeInOutExpo,"oncomplete","", "oncompleteTarget", gameObject));		
 
 
 		if(childCounter == 1)
@@ -85,7 +85,7 @@ public class Brs : MonoBehaviour {
 			print ("ddddfdfd");
 			GameObject.Find("brush").GetComponent<SpriteRenderer>().color = new Color (1f,1f,1f,0f);
 			// addDrag runs by name once the foot path arrives, making it draggable.
-			iTween.MoveTo1(GameObject.Find("foot path"),iTween.Hash("x",  -9.75f,"y",-1.4f,"time",1f, "easetype", iTween.EaseType.easeInOutExpo,"oncomplete","addDrag", "oncompleteTarget", gameObject));	
+			iTween.MoveTo(GameObject.Find("foot path"),iTween.Hash("x",  -9.75f,"y",-1.4f,"time",1f, "easetype", iTween.EaseType.easeInOutExpo,"oncomplete","addDrag", "oncompleteTarget", gameObject));	
 			AudioScript.instance.playMusic(10);
 			GameObject.Find("Hit_05").GetComponent<ParticleSystem>().Play();
 		}

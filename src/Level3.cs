@@ -190,7 +190,7 @@ public class Level3 : MonoBehaviour
 
 				// The oncomplete name is empty, so nothing is called when this move ends; only the
 				// NextButton move below triggers effect.
-				iTween.MoveTo1 (GameObject.Find ("bridgelayer"), iTween.Hash ("x", 21.52f, "y", -1.14f, "time", 1f, "Islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+				iTween.MoveTo (GameObject.Find ("bridgelayer"), iTween.Hash ("x", 21.52f, "y", -1.14f, "time", 1f, "Islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
 				GameObject.Find ("Hit_05").GetComponent<ParticleSystem> ().Play ();
 				AudioScript.instance.playMusic (10);
 				iTween.MoveTo (GameObject.Find ("NextButton"), iTween.Hash ("x", 374f, "y", -224f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "effect", "oncompleteTarget", gameObject));

@@ -33,7 +33,7 @@ public class Level5_Trigger : MonoBehaviour {
 			Destroy (GameObject.Find ("matcheks").GetComponent<Level5_Drag> ());
 			GameObject.Find ("indicator").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0);
 			GameObject.Find("matcheks").transform.localPosition = new Vector2(-5.03f,-1.01f);
-			iTween.MoveTo1(GameObject.Find("matcheks"), iTween.Hash("x", -6.04f, "y", -1.83f, "time", 1f, "delay", 0.1f, "easetype", iTween.EaseType.linear, "oncomplete", "step1", "oncompleteTarget",gameObject));
+			iTween.MoveTo(GameObject.Find("matcheks"), iTween.Hash("x", -6.04f, "y", -1.83f, "time", 1f, "delay", 0.1f, "easetype", iTween.EaseType.linear, "oncomplete", "step1", "oncompleteTarget",gameObject));
 		    // Counter goes from 0 to 1, which moves later collisions into the drum branch.
 		    Level5_Drag.StictCounter++; print (Level5_Drag.StictCounter);
 			StartCoroutine(stickParticle());
@@ -82,7 +82,7 @@ public class Level5_Trigger : MonoBehaviour {
 			// on the collision that lights the third drum.
 			if (Level5_Drag.StictCounter == 4)
 			{
-				iTween.MoveTo1 (GameObject.Find("MatchBox"), iTween.Hash("x", -4.43f, "y", -6.09f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+				iTween.MoveTo (GameObject.Find("MatchBox"), iTween.Hash("x", -4.43f, "y", -6.09f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
 				GameObject.Find ("matcheks").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0);
 				// The drag component is removed again, and no step1 follows to restore it, so the
 				// match stays inactive.

@@ -26,7 +26,7 @@ public class StoneCollision : MonoBehaviour
             // Collider off and drag component removed so the stone cannot be grabbed or trigger
             // again while it tweens.
             GameObject.Find("stone").GetComponent<BoxCollider>().enabled = false;
-            iTween.MoveTo1(GameObject.Find("stone"), iTween.Hash("x", 1.47f, "y", 0.68f, "time", 1f, "Islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "counterPlus", "oncompleteTarget", gameObject));
+            iTween.MoveTo(GameObject.Find("stone"), iTween.Hash("x", 1.47f, "y", 0.68f, "time", 1f, "Islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "counterPlus", "oncompleteTarget", gameObject));
             Destroy(GameObject.Find("stone").GetComponent<Level4_drag>());
         }
         else if (other.gameObject.name == "stone1")
@@ -35,7 +35,7 @@ public class StoneCollision : MonoBehaviour
 
             GameObject.Find("stone1").GetComponent<SpriteRenderer>().sortingOrder = 5;
             GameObject.Find("stone1").GetComponent<BoxCollider>().enabled = false;
-            iTween.MoveTo1(GameObject.Find("stone1"), iTween.Hash("x", -0.03f, "y", 0.68f, "time", 1f, "Islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "counterPlus", "oncompleteTarget", gameObject));
+            iTween.MoveTo(GameObject.Find("stone1"), iTween.Hash("x", -0.03f, "y", 0.68f, "time", 1f, "Islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "counterPlus", "oncompleteTarget", gameObject));
             Destroy(GameObject.Find("stone1").GetComponent<Level4_drag>());
         }
     }

@@ -25,11 +25,11 @@ public class foothPathCollision : MonoBehaviour
 						Destroy (GameObject.Find ("foot path").GetComponent<Level6_Drag> ());
 						GameObject.Find ("foot path").GetComponent<BoxCollider> ().enabled = false;
 						// An empty "oncomplete" means no callback runs when the snap finishes.
-						iTween.MoveTo1 (GameObject.Find ("foot path"), iTween.Hash ("x", -10.93f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("foot path"), iTween.Hash ("x", -10.93f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
 						// The next piece gets Level6_Drag only in the "addDrag1" callback after
 						// its one-second move, so it can't be dragged while it is still moving.
 						// The same pattern repeats through "foot path10".
-						iTween.MoveTo1 (GameObject.Find ("foot path1"), iTween.Hash ("x", -9.75f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "addDrag1", "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("foot path1"), iTween.Hash ("x", -9.75f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "addDrag1", "oncompleteTarget", gameObject));
 						gameObject.GetComponent<SpriteRenderer> ().sortingOrder = 14;
 						AudioScript.instance.playMusic (10);
 			GameObject.Find ("Hit_01").GetComponent<ParticleSystem>().Play(); 
@@ -44,9 +44,9 @@ public class foothPathCollision : MonoBehaviour
 						Destroy (GameObject.Find ("foot path1").GetComponent<Level6_Drag> ());
 				
 			GameObject.Find ("foot path1").GetComponent<BoxCollider> ().enabled = false;
-						iTween.MoveTo1 (GameObject.Find ("foot path1"), iTween.Hash ("x", -13.2f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("foot path1"), iTween.Hash ("x", -13.2f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
 				
-			iTween.MoveTo1 (GameObject.Find ("foot path2"), iTween.Hash ("x", -9.75f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "addDrag2", "oncompleteTarget", gameObject));
+			iTween.MoveTo (GameObject.Find ("foot path2"), iTween.Hash ("x", -9.75f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "addDrag2", "oncompleteTarget", gameObject));
 				
 						gameObject.GetComponent<SpriteRenderer> ().sortingOrder = 14;
 						AudioScript.instance.playMusic (10);
@@ -58,8 +58,8 @@ public class foothPathCollision : MonoBehaviour
 						GameObject.Find ("indicator").GetComponent<SpriteRenderer> ().color = new Color (1f, 1f, 1f, 0f);
 						Destroy (GameObject.Find ("foot path2").GetComponent<Level6_Drag> ());
 			GameObject.Find ("foot path2").GetComponent<BoxCollider> ().enabled = false;
-						iTween.MoveTo1 (GameObject.Find ("foot path2"), iTween.Hash ("x", -8.71f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
-						iTween.MoveTo1 (GameObject.Find ("foot path3"), iTween.Hash ("x", -9.75f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "addDrag3", "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("foot path2"), iTween.Hash ("x", -8.71f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("foot path3"), iTween.Hash ("x", -9.75f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "addDrag3", "oncompleteTarget", gameObject));
 						gameObject.GetComponent<SpriteRenderer> ().sortingOrder = 14;
 						AudioScript.instance.playMusic (10);
 			GameObject.Find ("Hit_01").GetComponent<ParticleSystem>().Play(); 
@@ -74,13 +74,13 @@ public class foothPathCollision : MonoBehaviour
 						GameObject.Find ("foot path3").GetComponent<BoxCollider> ().enabled = false;
 			
 			
-						iTween.MoveTo1 (GameObject.Find ("foot path3"), iTween.Hash ("x", -6.44f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("foot path3"), iTween.Hash ("x", -6.44f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
 						
 			
 						// The camera pans during the longer two-second move; this placement and
 						// foot path7 and foot path10 move it along as the path grows to the right.
-						iTween.MoveTo1 (GameObject.Find ("Main Camera"), iTween.Hash ("x", -0.91f, "y", 0.82f, "z", -10f, "time", 2f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
-			iTween.MoveTo1 (GameObject.Find ("foot path4"), iTween.Hash ("x", -0.15f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "addDrag4", "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("Main Camera"), iTween.Hash ("x", -0.91f, "y", 0.82f, "z", -10f, "time", 2f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+			iTween.MoveTo (GameObject.Find ("foot path4"), iTween.Hash ("x", -0.15f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "addDrag4", "oncompleteTarget", gameObject));
 						gameObject.GetComponent<SpriteRenderer> ().sortingOrder = 14;
 						AudioScript.instance.playMusic (10);
 			GameObject.Find ("Hit_03").GetComponent<ParticleSystem>().Play(); 
@@ -93,10 +93,10 @@ public class foothPathCollision : MonoBehaviour
 						GameObject.Find ("foot path4").GetComponent<BoxCollider> ().enabled = false;
 			
 			
-						iTween.MoveTo1 (GameObject.Find ("foot path4"), iTween.Hash ("x", -4.19f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("foot path4"), iTween.Hash ("x", -4.19f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
 						
 			
-						iTween.MoveTo1 (GameObject.Find ("foot path5"), iTween.Hash ("x", -0.15f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "addDrag5", "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("foot path5"), iTween.Hash ("x", -0.15f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "addDrag5", "oncompleteTarget", gameObject));
 						gameObject.GetComponent<SpriteRenderer> ().sortingOrder = 14;
 						AudioScript.instance.playMusic (10);
 			GameObject.Find ("Hit_03").GetComponent<ParticleSystem>().Play(); 
@@ -111,10 +111,10 @@ public class foothPathCollision : MonoBehaviour
 						GameObject.Find ("foot path5").GetComponent<BoxCollider> ().enabled = false;
 			
 			
-						iTween.MoveTo1 (GameObject.Find ("foot path5"), iTween.Hash ("x", -1.96f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("foot path5"), iTween.Hash ("x", -1.96f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
 						
 			
-						iTween.MoveTo1 (GameObject.Find ("foot path6"), iTween.Hash ("x", -0.15f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "addDrag6", "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("foot path6"), iTween.Hash ("x", -0.15f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "addDrag6", "oncompleteTarget", gameObject));
 						gameObject.GetComponent<SpriteRenderer> ().sortingOrder = 14;
 						AudioScript.instance.playMusic (10);
 			GameObject.Find ("Hit_04").GetComponent<ParticleSystem>().Play(); 
@@ -128,10 +128,10 @@ public class foothPathCollision : MonoBehaviour
 						GameObject.Find ("foot path6").GetComponent<BoxCollider> ().enabled = false;
 			
 			
-						iTween.MoveTo1 (GameObject.Find ("foot path6"), iTween.Hash ("x", 0.31f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("foot path6"), iTween.Hash ("x", 0.31f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
 						
 			
-						iTween.MoveTo1 (GameObject.Find ("foot path7"), iTween.Hash ("x", -0.15f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "addDrag7", "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("foot path7"), iTween.Hash ("x", -0.15f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "addDrag7", "oncompleteTarget", gameObject));
 						gameObject.GetComponent<SpriteRenderer> ().sortingOrder = 14;
 						AudioScript.instance.playMusic (10);
 			GameObject.Find ("Hit_04").GetComponent<ParticleSystem>().Play(); 
@@ -144,11 +144,11 @@ public class foothPathCollision : MonoBehaviour
 						GameObject.Find ("foot path7").GetComponent<BoxCollider> ().enabled = false;
 			
 			
-						iTween.MoveTo1 (GameObject.Find ("foot path7"), iTween.Hash ("x", 2.56f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("foot path7"), iTween.Hash ("x", 2.56f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
 						
-						iTween.MoveTo1 (GameObject.Find ("Main Camera"), iTween.Hash ("x", 4.1f, "y", 0.82f, "z", -10f, "time", 2f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("Main Camera"), iTween.Hash ("x", 4.1f, "y", 0.82f, "z", -10f, "time", 2f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
 			
-						iTween.MoveTo1 (GameObject.Find ("foot path8"), iTween.Hash ("x", 6.95f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "addDrag8", "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("foot path8"), iTween.Hash ("x", 6.95f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "addDrag8", "oncompleteTarget", gameObject));
 						gameObject.GetComponent<SpriteRenderer> ().sortingOrder = 14;
 						AudioScript.instance.playMusic (10);
 			GameObject.Find ("Hit_04").GetComponent<ParticleSystem>().Play(); 
@@ -161,10 +161,10 @@ public class foothPathCollision : MonoBehaviour
 						GameObject.Find ("foot path8").GetComponent<BoxCollider> ().enabled = false;
 			
 			
-						iTween.MoveTo1 (GameObject.Find ("foot path8"), iTween.Hash ("x", 4.81f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("foot path8"), iTween.Hash ("x", 4.81f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
 						
 			
-						iTween.MoveTo1 (GameObject.Find ("foot path9"), iTween.Hash ("x", 6.95f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "addDrag9", "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("foot path9"), iTween.Hash ("x", 6.95f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "addDrag9", "oncompleteTarget", gameObject));
 						gameObject.GetComponent<SpriteRenderer> ().sortingOrder = 14;
 						AudioScript.instance.playMusic (10);
 			GameObject.Find ("Hit_05").GetComponent<ParticleSystem>().Play(); 
@@ -180,10 +180,10 @@ public class foothPathCollision : MonoBehaviour
 						GameObject.Find ("foot path9").GetComponent<BoxCollider> ().enabled = false;
 			
 			
-						iTween.MoveTo1 (GameObject.Find ("foot path9"), iTween.Hash ("x", 7.06f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("foot path9"), iTween.Hash ("x", 7.06f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
 						
 			
-						iTween.MoveTo1 (GameObject.Find ("foot path10"), iTween.Hash ("x", 6.95f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "addDrag10", "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("foot path10"), iTween.Hash ("x", 6.95f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "addDrag10", "oncompleteTarget", gameObject));
 						gameObject.GetComponent<SpriteRenderer> ().sortingOrder = 14;
 						AudioScript.instance.playMusic (10);
 			GameObject.Find ("Hit_05").GetComponent<ParticleSystem>().Play(); 
@@ -197,12 +197,12 @@ public class foothPathCollision : MonoBehaviour
 						GameObject.Find ("foot path10").GetComponent<BoxCollider> ().enabled = false;
 			
 			
-						iTween.MoveTo1 (GameObject.Find ("foot path10"), iTween.Hash ("x", 9.33f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("foot path10"), iTween.Hash ("x", 9.33f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
 						
-			iTween.MoveTo1 (GameObject.Find ("lights1"), iTween.Hash ("x", -9.75f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "lightDrag1", "oncompleteTarget", gameObject));
+			iTween.MoveTo (GameObject.Find ("lights1"), iTween.Hash ("x", -9.75f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "lightDrag1", "oncompleteTarget", gameObject));
 						// The 1.5 second delay lets the snap and the lights1 move start before the
 						// camera pans back to the left end.
-						iTween.MoveTo1 (GameObject.Find ("Main Camera"), iTween.Hash ("x", -9.56f, "y", 0.82f, "z", -10f, "time", 2f, "delay", 1.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("Main Camera"), iTween.Hash ("x", -9.56f, "y", 0.82f, "z", -10f, "time", 2f, "delay", 1.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
 						gameObject.GetComponent<SpriteRenderer> ().sortingOrder = 14;
 						AudioScript.instance.playMusic (10);
 			GameObject.Find ("Hit_05").GetComponent<ParticleSystem>().Play(); 
@@ -218,9 +218,9 @@ public class foothPathCollision : MonoBehaviour
 						gameObject.GetComponent<SpriteRenderer> ().sortingOrder = 8;
 						Destroy (GameObject.Find ("foot path11").GetComponent<Level6_Drag> ());
 						GameObject.Find ("foot path11").GetComponent<BoxCollider> ().enabled = false;
-						iTween.MoveTo1 (GameObject.Find ("foot path11"), iTween.Hash ("x", 13.27f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
-						iTween.MoveTo1 (GameObject.Find ("Main Camera"), iTween.Hash ("x", 4.1f, "y", 0.82f, "z", -10f, "time", 2f, "delay", 1.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
-			iTween.MoveTo1 (GameObject.Find ("lights1"), iTween.Hash ("x", -9.75f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "lightDrag1", "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("foot path11"), iTween.Hash ("x", 13.27f, "y", 1.01f, "time", 0.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("Main Camera"), iTween.Hash ("x", 4.1f, "y", 0.82f, "z", -10f, "time", 2f, "delay", 1.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+			iTween.MoveTo (GameObject.Find ("lights1"), iTween.Hash ("x", -9.75f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "lightDrag1", "oncompleteTarget", gameObject));
 						AudioScript.instance.playMusic (10);
 			GameObject.Find ("Hit_06").GetComponent<ParticleSystem>().Play(); 
 				
@@ -233,9 +233,9 @@ public class foothPathCollision : MonoBehaviour
 						GameObject.Find ("lights1").GetComponent<BoxCollider> ().enabled = false;
 						// Lights use local coordinates ("Islocal" here, "islocal" below), so their
 						// x values aren't in the same space as the path pieces' world positions.
-						iTween.MoveTo1 (GameObject.Find ("lights1"), iTween.Hash ("x", 8.77f, "y", 1.1f, "time", 0.5f, "Islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
-						iTween.MoveTo1 (GameObject.Find ("Main Camera"), iTween.Hash ("x", -0.91f, "y", 0.82f, "z", -10f, "time", 2f, "delay", 1.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
-						iTween.MoveTo1 (GameObject.Find ("lights2"), iTween.Hash ("x", -0.15f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "lightDrag2", "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("lights1"), iTween.Hash ("x", 8.77f, "y", 1.1f, "time", 0.5f, "Islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("Main Camera"), iTween.Hash ("x", -0.91f, "y", 0.82f, "z", -10f, "time", 2f, "delay", 1.5f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("lights2"), iTween.Hash ("x", -0.15f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "lightDrag2", "oncompleteTarget", gameObject));
 						AudioScript.instance.playMusic (10);
 			GameObject.Find ("Hit_01").GetComponent<ParticleSystem>().Play(); 
 						
@@ -246,10 +246,10 @@ public class foothPathCollision : MonoBehaviour
 						gameObject.GetComponent<SpriteRenderer> ().sortingOrder = 16;
 						Destroy (GameObject.Find ("lights2").GetComponent<Level6_Drag> ());
 						GameObject.Find ("lights2").GetComponent<BoxCollider> ().enabled = false;
-						iTween.MoveTo1 (GameObject.Find ("lights2"), iTween.Hash ("x", 16.78f, "y", 1.1f, "time", 0.5f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
-						iTween.MoveTo1 (GameObject.Find ("Main Camera"), iTween.Hash ("x", 4.1f, "y", 0.82f, "z", -10f, "time", 2f, "delay", 1f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("lights2"), iTween.Hash ("x", 16.78f, "y", 1.1f, "time", 0.5f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("Main Camera"), iTween.Hash ("x", 4.1f, "y", 0.82f, "z", -10f, "time", 2f, "delay", 1f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
 						
-						iTween.MoveTo1 (GameObject.Find ("lights3"), iTween.Hash ("x", 6.95f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "lightDrag3", "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("lights3"), iTween.Hash ("x", 6.95f, "y", -1.4f, "time", 1f, "easetype", iTween.EaseType.linear, "oncomplete", "lightDrag3", "oncompleteTarget", gameObject));
 						AudioScript.instance.playMusic (10);
 			GameObject.Find ("Hit_04").GetComponent<ParticleSystem>().Play(); 
 						
@@ -259,10 +259,10 @@ public class foothPathCollision : MonoBehaviour
 						gameObject.GetComponent<SpriteRenderer> ().sortingOrder = 16;
 						Destroy (GameObject.Find ("lights3").GetComponent<Level6_Drag> ());
 						GameObject.Find ("lights3").GetComponent<BoxCollider> ().enabled = false;
-						iTween.MoveTo1 (GameObject.Find ("lights3"), iTween.Hash ("x", 26.69f, "y", 1.1f, "time", 0.5f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("lights3"), iTween.Hash ("x", 26.69f, "y", 1.1f, "time", 0.5f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
 						// The last pan also brings the camera to z -4; its "nextButton" callback
 						// is what ends the level.
-						iTween.MoveTo1 (GameObject.Find ("Main Camera"), iTween.Hash ("x", -9.56f, "y", 0.82f, "z", -4f, "time", 2f, "delay", 1.5f, "easetype", iTween.EaseType.linear, "oncomplete", "nextButton", "oncompleteTarget", gameObject));
+						iTween.MoveTo (GameObject.Find ("Main Camera"), iTween.Hash ("x", -9.56f, "y", 0.82f, "z", -4f, "time", 2f, "delay", 1.5f, "easetype", iTween.EaseType.linear, "oncomplete", "nextButton", "oncompleteTarget", gameObject));
 						
 			 			AudioScript.instance.playMusic (10);
 			GameObject.Find ("Hit_06").GetComponent<ParticleSystem>().Play(); 
@@ -297,7 +297,6 @@ public class foothPathCollision : MonoBehaviour
 				GameObject.Find ("Hit_02 (1)").GetComponent<ParticleSystem> ().Play ();
 				GameObject.Find ("Hit_03 (1)").GetComponent<ParticleSystem> ().Play ();
 				GameObject.Find ("Hit_04 (1)").GetComponent<ParticleSystem> ().Play ();
-				// This uses plain MoveTo, while the placements use MoveTo1.
 				iTween.MoveTo (GameObject.Find ("NextButton"), iTween.Hash ("x", 374f, "y", -224f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "effect", "oncompleteTarget", gameObject));
 		}
 

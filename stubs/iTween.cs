@@ -30,9 +30,6 @@ public class iTween : MonoBehaviour
 
 	public static void MoveTo(GameObject target, Hashtable args) { Launch(target, Kind.Move, args); }
 
-	/// <summary>The game's second name for MoveTo.</summary>
-	public static void MoveTo1(GameObject target, Hashtable args) { Launch(target, Kind.Move, args); }
-
 	public static void ScaleTo(GameObject target, Hashtable args) { Launch(target, Kind.Scale, args); }
 
 	public static void RotateTo(GameObject target, Hashtable args) { Launch(target, Kind.Rotate, args); }
