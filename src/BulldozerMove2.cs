@@ -15,7 +15,7 @@ public class BulldozerMove2 : MonoBehaviour
 
 	public bool MoveBackWard;
 
-	private int temp;
+	private int tyreAngle;
 
 	public GameObject f_tyre;
 
@@ -62,8 +62,8 @@ public class BulldozerMove2 : MonoBehaviour
 		if (this.moveForward)
 		{
 			// Tyres turn 10 degrees per frame, so the spin speed depends on frame rate.
-			this.temp += 10;
-			this.f_tyre.transform.rotation = Quaternion.Euler(0f, 0f, (float)(-(float)this.temp));
+			this.tyreAngle += 10;
+			this.f_tyre.transform.rotation = Quaternion.Euler(0f, 0f, -this.tyreAngle);
 			this.b_tyre1.transform.rotation = this.f_tyre.transform.rotation;
 			this.bullDozerPosition += 0.1f;
 			base.gameObject.transform.localPosition = new Vector2(this.bullDozerPosition, -0.5937253f);
@@ -100,8 +100,8 @@ public class BulldozerMove2 : MonoBehaviour
 		}
 		if (this.MoveBackWard)
 		{
-			this.temp -= 10;
-			this.f_tyre.transform.rotation = Quaternion.Euler(0f, 0f, (float)(-(float)this.temp));
+			this.tyreAngle -= 10;
+			this.f_tyre.transform.rotation = Quaternion.Euler(0f, 0f, -this.tyreAngle);
 			this.b_tyre1.transform.rotation = this.f_tyre.transform.rotation;
 			// The position is applied before it is decreased, so the sprite trails
 			// bullDozerPosition by one 0.1 step. Forward movement does the opposite.

@@ -13,8 +13,8 @@ public class Level3 : MonoBehaviour
 		float cameraPositionX;
 		float cranePositionX;
 		float hockPositionY;
-		float temp;
-		float temp1;
+		float truckTyreAngle;
+		float craneTyreAngle;
 		/// <summary>
 		/// Static so the drag script can start the truck's reverse phase; nextLevel clears it
 		/// because a static outlives the scene load.
@@ -233,8 +233,8 @@ public class Level3 : MonoBehaviour
 						GameObject.Find ("mixerTruck1").transform.localPosition = new Vector3 (mixerPositionX, -1.02f, 0);
 						// Each frame turns the wheels 3 degrees; all four copy the first tyre's
 						// rotation so they stay in step.
-						temp = temp + 3f;
-						f_tyre1.transform.rotation = Quaternion.Euler (0, 0, -temp);
+						truckTyreAngle = truckTyreAngle + 3f;
+						f_tyre1.transform.rotation = Quaternion.Euler (0, 0, -truckTyreAngle);
 						f_tyre2.transform.rotation = f_tyre1.transform.rotation;
 						b_tyre1.transform.rotation = f_tyre1.transform.rotation;
 						b_tyre2.transform.rotation = f_tyre1.transform.rotation;
@@ -265,8 +265,8 @@ public class Level3 : MonoBehaviour
 								cameraPositionX = cameraPositionX - 0.1f;
 								GameObject.Find ("Main Camera").transform.localPosition = new Vector3 (cameraPositionX, 0.85f, -10);
 						}
-						temp = temp - 3f;
-						f_tyre1.transform.rotation = Quaternion.Euler (0, 0, -temp);
+						truckTyreAngle = truckTyreAngle - 3f;
+						f_tyre1.transform.rotation = Quaternion.Euler (0, 0, -truckTyreAngle);
 						f_tyre2.transform.rotation = f_tyre1.transform.rotation;
 						b_tyre1.transform.rotation = f_tyre1.transform.rotation;
 						b_tyre2.transform.rotation = f_tyre1.transform.rotation;
@@ -282,8 +282,8 @@ public class Level3 : MonoBehaviour
 										GameObject.Find ("Main Camera").transform.localPosition = new Vector3 (cameraPositionX, 0.85f, -10);
 
 										GameObject.Find ("mixerTruck1").transform.localPosition = new Vector3 (-18f, -1.02f, 0);
-										temp1 = temp1 + 5f;
-										f_tyre11.transform.rotation = Quaternion.Euler (0, 0, -temp1);
+										craneTyreAngle = craneTyreAngle + 5f;
+										f_tyre11.transform.rotation = Quaternion.Euler (0, 0, -craneTyreAngle);
 										b_tyre22.transform.rotation = f_tyre11.transform.rotation;
 							
 										// At crane x >= 10 the reverse phase ends. Only the down
@@ -316,8 +316,8 @@ public class Level3 : MonoBehaviour
 						// The crane only starts moving once the camera has reached x 2.68, and
 						// then at half the camera's speed.
 						if (GameObject.Find ("Main Camera").transform.position.x >= 2.68f) {
-								temp1 = temp1 + 2f;
-								f_tyre11.transform.rotation = Quaternion.Euler (0, 0, -temp1);
+								craneTyreAngle = craneTyreAngle + 2f;
+								f_tyre11.transform.rotation = Quaternion.Euler (0, 0, -craneTyreAngle);
 								b_tyre22.transform.rotation = f_tyre11.transform.rotation;
 								cranePositionX = cranePositionX + 0.05f;
 								GameObject.Find ("Crane").transform.localPosition = new Vector3 (cranePositionX, -0.52f, 0);

@@ -47,8 +47,8 @@ public class Level4 : MonoBehaviour {
 	/// </summary>
 	static int depthMaskCounter=1;
 
-	private float temp1;
-	private float temp2;
+	private float tyreAngle;
+	private float crushTyreAngle;
 	private float zeroValue;
 
 	void Start () {
@@ -216,8 +216,8 @@ public class Level4 : MonoBehaviour {
 				// Each frame the drive turns the tyres by 2 degrees and moves the truck back by
 				// 0.08 units. It stops at x <= -17.5, which takes about (start - -17.5) / 0.08
 				// frames.
-				temp2=temp2-2f;
-				crushFrontTyre.transform.rotation =  Quaternion.Euler (0f, 0f, -temp2);
+				crushTyreAngle=crushTyreAngle-2f;
+				crushFrontTyre.transform.rotation =  Quaternion.Euler (0f, 0f, -crushTyreAngle);
 				crushBackTyre1.transform.rotation =  crushFrontTyre.transform.rotation;
 				crushBackTyre2.transform.rotation = crushFrontTyre.transform.rotation;
 				
@@ -257,8 +257,8 @@ public class Level4 : MonoBehaviour {
 				
 				
 				GameObject.Find ("Stones12").GetComponent<ParticleSystem> ().Play ();
-				temp1=temp1+5f;
-				stoneFontTyre.transform.rotation =  Quaternion.Euler (0f, 0f, -temp1);
+				tyreAngle=tyreAngle+5f;
+				stoneFontTyre.transform.rotation =  Quaternion.Euler (0f, 0f, -tyreAngle);
 				stoneBackTyre1.transform.rotation =  stoneFontTyre.transform.rotation;
 				stoneBackTyre2.transform.rotation =  stoneFontTyre.transform.rotation;
 				
@@ -287,8 +287,8 @@ public class Level4 : MonoBehaviour {
 					
 					if (GameObject.Find ("StoneTruck").transform.localPosition.x >= 7.65f) {
 						print ("7.65");
-						temp1=temp1-5f;
-						stoneFontTyre.transform.rotation =  Quaternion.Euler (0f, 0f, -temp1);
+						tyreAngle=tyreAngle-5f;
+						stoneFontTyre.transform.rotation =  Quaternion.Euler (0f, 0f, -tyreAngle);
 						stoneBackTyre1.transform.rotation =  stoneFontTyre.transform.rotation;
 						stoneBackTyre2.transform.rotation =  stoneFontTyre.transform.rotation;
 						GameObject.Find ("StoneTruck").transform.localPosition = new Vector2 (GameObject.Find ("StoneTruck").transform.localPosition.x - 0.09f, GameObject.Find ("StoneTruck").transform.localPosition.y);
@@ -331,8 +331,8 @@ public class Level4 : MonoBehaviour {
 				
 				
 				GameObject.Find ("Stones12").GetComponent<ParticleSystem> ().Play ();
-				temp1=temp1-5f;
-				stoneFontTyre.transform.rotation =  Quaternion.Euler (0f, 0f, -temp1);
+				tyreAngle=tyreAngle-5f;
+				stoneFontTyre.transform.rotation =  Quaternion.Euler (0f, 0f, -tyreAngle);
 				stoneBackTyre1.transform.rotation =  stoneFontTyre.transform.rotation;
 				stoneBackTyre2.transform.rotation =  stoneFontTyre.transform.rotation;
 				
@@ -391,8 +391,8 @@ public class Level4 : MonoBehaviour {
 			
 			if (rollerRight) {
 				
-				temp1=temp1+5f;
-				rollerFrontTyre.transform.rotation =  Quaternion.Euler (0f, 0f, -temp1);
+				tyreAngle=tyreAngle+5f;
+				rollerFrontTyre.transform.rotation =  Quaternion.Euler (0f, 0f, -tyreAngle);
 				rollerBackTyre.transform.rotation =  rollerFrontTyre.transform.rotation;
 
 				
@@ -438,8 +438,8 @@ public class Level4 : MonoBehaviour {
 				
 			}
 			if (rollerLeft) {
-				temp1=temp1-5f;
-				rollerFrontTyre.transform.rotation =  Quaternion.Euler (0f, 0f, -temp1);
+				tyreAngle=tyreAngle-5f;
+				rollerFrontTyre.transform.rotation =  Quaternion.Euler (0f, 0f, -tyreAngle);
 				rollerBackTyre.transform.rotation =  rollerFrontTyre.transform.rotation;
 
 				GameObject.Find ("Roller").transform.localPosition = new Vector2 (GameObject.Find ("Roller").transform.localPosition.x - 0.09f, GameObject.Find ("Roller").transform.localPosition.y);

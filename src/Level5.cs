@@ -15,7 +15,7 @@
 	    private float ctimer;
 	    public GameObject tyreFront;
 	    public GameObject TyreBack;
-	    private float temp1;
+	    private float tyreAngle;
 	    /// <summary>
 	    /// Camera aspect is fixed at 1.5 so the hard-coded world positions used below line up with
 	    /// the layout on every screen.
@@ -324,8 +324,8 @@
 	            // marks where the next drum hangs.
 	            if (craneCounterRight == 0)
 	            {
-	                temp1 = temp1 + 3;
-	                tyreFront.transform.rotation = Quaternion.Euler(0, 0, -temp1);
+	                tyreAngle = tyreAngle + 3;
+	                tyreFront.transform.rotation = Quaternion.Euler(0, 0, -tyreAngle);
 	                TyreBack.transform.rotation = tyreFront.transform.rotation;
 	                GameObject.Find("Crane").transform.localPosition = new Vector3(GameObject.Find("Crane").transform.localPosition.x + 0.09f, GameObject.Find("Crane").transform.localPosition.y, GameObject.Find("Crane").transform.localPosition.z);
 	                if (GameObject.Find("Crane").transform.localPosition.x >= -5.91f) {
@@ -342,12 +342,12 @@
 	                    BottomCollision.counter = BottomCollision.counter + 1;
 	                }
 	            }
-	            // temp1 is reduced here instead of increased, so the tyres spin the other way
+	            // tyreAngle is reduced here instead of increased, so the tyres spin the other way
 	            // during this move.
 	            if (craneCounterRight == 1)
 	            {
-	                temp1 = temp1 - 3;
-	                tyreFront.transform.rotation = Quaternion.Euler(0, 0, -temp1);
+	                tyreAngle = tyreAngle - 3;
+	                tyreFront.transform.rotation = Quaternion.Euler(0, 0, -tyreAngle);
 	                TyreBack.transform.rotation = tyreFront.transform.rotation;
 	                GameObject.Find("Crane").transform.localPosition = new Vector3(GameObject.Find("Crane").transform.localPosition.x + 0.09f, GameObject.Find("Crane").transform.localPosition.y, GameObject.Find("Crane").transform.localPosition.z);
 	                if (GameObject.Find("Crane").transform.localPosition.x >= -6.25f) {
@@ -364,8 +364,8 @@
 	            }
 	            if (craneCounterRight == 2)
 	            {
-	                temp1 = temp1 - 3;
-	                tyreFront.transform.rotation = Quaternion.Euler(0, 0, -temp1);
+	                tyreAngle = tyreAngle - 3;
+	                tyreFront.transform.rotation = Quaternion.Euler(0, 0, -tyreAngle);
 	                TyreBack.transform.rotation = tyreFront.transform.rotation;
 	                GameObject.Find("Crane").transform.localPosition = new Vector3(GameObject.Find("Crane").transform.localPosition.x + 0.09f, GameObject.Find("Crane").transform.localPosition.y, GameObject.Find("Crane").transform.localPosition.z);
 	                // From about -6.25 this move covers roughly 4 units, around 45 frames at 0.09
@@ -420,8 +420,8 @@
 	            if (craneCounterLeft == 1) {
 	                if (GameObject.Find("Crane").transform.localPosition.x >= -7.57f) {
 	                    GameObject.Find("Crane").transform.localPosition = new Vector3(GameObject.Find("Crane").transform.localPosition.x - 0.09f, GameObject.Find("Crane").transform.localPosition.y, GameObject.Find("Crane").transform.localPosition.z);
-	                    temp1 = temp1 - 2;
-	                    tyreFront.transform.rotation = Quaternion.Euler(0, 0, -temp1);
+	                    tyreAngle = tyreAngle - 2;
+	                    tyreFront.transform.rotation = Quaternion.Euler(0, 0, -tyreAngle);
 	                    TyreBack.transform.rotation = tyreFront.transform.rotation;
 	                }
 	                else {
@@ -465,8 +465,8 @@
 	            if (craneCounterLeft == 3) {
 	                if (GameObject.Find("Crane").transform.localPosition.x >= -9.31f) {
 	                    GameObject.Find("Crane").transform.localPosition = new Vector3(GameObject.Find("Crane").transform.localPosition.x - 0.09f, GameObject.Find("Crane").transform.localPosition.y, GameObject.Find("Crane").transform.localPosition.z);
-	                    temp1 = temp1 - 2;
-	                    tyreFront.transform.rotation = Quaternion.Euler(0, 0, -temp1);
+	                    tyreAngle = tyreAngle - 2;
+	                    tyreFront.transform.rotation = Quaternion.Euler(0, 0, -tyreAngle);
 	                    TyreBack.transform.rotation = tyreFront.transform.rotation;
 	                }
 	                else {
@@ -485,8 +485,8 @@
 	            {
 	                if (GameObject.Find("Crane").transform.localPosition.x >= -9.87f) {
 	                    GameObject.Find("Crane").transform.localPosition = new Vector3(GameObject.Find("Crane").transform.localPosition.x - 0.09f, GameObject.Find("Crane").transform.localPosition.y, GameObject.Find("Crane").transform.localPosition.z);
-	                    temp1 = temp1 - 2;
-	                    tyreFront.transform.rotation = Quaternion.Euler(0, 0, -temp1);
+	                    tyreAngle = tyreAngle - 2;
+	                    tyreFront.transform.rotation = Quaternion.Euler(0, 0, -tyreAngle);
 	                    TyreBack.transform.rotation = tyreFront.transform.rotation;
 	                }
 	                else {

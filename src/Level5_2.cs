@@ -9,7 +9,7 @@ public class Level5_2 : MonoBehaviour {
 	/// <summary>
 	/// One angle shared by truck and roller wheels, stepped 5 degrees per frame while either moves.
 	/// </summary>
-	float temp1=0;
+	float tyreAngle=0;
 	public GameObject mixerFront1;
 	public GameObject mixerFront2;
 	public GameObject mixerBack1;
@@ -90,8 +90,8 @@ public class Level5_2 : MonoBehaviour {
 
 			// Steps are per frame, not per second, so speed follows frame rate. From -9.25 to
 			// 25.96 at 0.1 per frame is about 352 frames.
-			temp1=temp1+5f;
-			mixerFront1.transform.rotation=Quaternion.Euler(0f,0f,-temp1);
+			tyreAngle=tyreAngle+5f;
+			mixerFront1.transform.rotation=Quaternion.Euler(0f,0f,-tyreAngle);
 			mixerFront2.transform.rotation=mixerFront1.transform.rotation;
 			mixerBack1.transform.rotation=mixerFront1.transform.rotation;
 			mixerBack2.transform.rotation=mixerFront1.transform.rotation;
@@ -146,8 +146,8 @@ public class Level5_2 : MonoBehaviour {
 			}
 		}
 		if(left){
-			temp1=temp1-5f;
-			mixerFront1.transform.rotation=Quaternion.Euler(0f,0f,-temp1);
+			tyreAngle=tyreAngle-5f;
+			mixerFront1.transform.rotation=Quaternion.Euler(0f,0f,-tyreAngle);
 			mixerFront2.transform.rotation=mixerFront1.transform.rotation;
 			mixerBack1.transform.rotation=mixerFront1.transform.rotation;
 			mixerBack2.transform.rotation=mixerFront1.transform.rotation;
@@ -186,8 +186,8 @@ public class Level5_2 : MonoBehaviour {
 			}
 		}
 		if (rightRoller) {
-			temp1=temp1+5f;
-			rollerFront.transform.rotation=Quaternion.Euler(0f,0f,-temp1);
+			tyreAngle=tyreAngle+5f;
+			rollerFront.transform.rotation=Quaternion.Euler(0f,0f,-tyreAngle);
 			rollerback.transform.rotation=rollerFront.transform.rotation;
 			
 			print ("right");
@@ -235,8 +235,8 @@ public class Level5_2 : MonoBehaviour {
 			}
 		}
 		if(leftRoller){
-			temp1=temp1-5f;
-			rollerFront.transform.rotation=Quaternion.Euler(0f,0f,-temp1);
+			tyreAngle=tyreAngle-5f;
+			rollerFront.transform.rotation=Quaternion.Euler(0f,0f,-tyreAngle);
 			rollerback.transform.rotation=rollerFront.transform.rotation;
 
 			GameObject.Find("Roller").transform.localPosition = new Vector3(GameObject.Find("Roller").transform.localPosition.x-0.1f,GameObject.Find("Roller").transform.localPosition.y,-3);

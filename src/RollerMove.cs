@@ -38,9 +38,9 @@ public class RollerMove : MonoBehaviour
     public bool MoveBackWard;
         
     /// <summary>
-    /// The temp.
+    /// The tyre angle.
     /// </summary>
-    int temp = 0;
+    int tyreAngle = 0;
     /// <summary>
     /// The f_tyre.
     /// </summary>
@@ -114,8 +114,8 @@ public class RollerMove : MonoBehaviour
         {
             // Tyres turn 3 degrees per frame while the roller moves 0.1 units, so speed depends on
             // frame rate.
-            temp += 3;
-            f_tyre.transform.rotation = Quaternion.Euler(0, 0, -temp);
+            tyreAngle += 3;
+            f_tyre.transform.rotation = Quaternion.Euler(0, 0, -tyreAngle);
             b_tyre1.transform.rotation = f_tyre.transform.rotation;  
             bullDozerPosition += 0.1f;
 	    	GameObject.Find ("Roller").transform.localPosition = new Vector2 (bullDozerPosition, -0.5937253f);   
@@ -164,8 +164,8 @@ public class RollerMove : MonoBehaviour
                 if (GameObject.Find("Roller").transform.localPosition.x >= 7.1f)
                 {
                     
-                        temp += 3;
-                        f_tyre.transform.rotation = Quaternion.Euler(0, 0, -temp);
+                        tyreAngle += 3;
+                        f_tyre.transform.rotation = Quaternion.Euler(0, 0, -tyreAngle);
                         b_tyre1.transform.rotation = f_tyre.transform.rotation;
                         bullDozerPosition += 0.1f;
                         gameObject.transform.localPosition = new Vector2(bullDozerPosition, -0.5937253f);
@@ -202,8 +202,8 @@ public class RollerMove : MonoBehaviour
                 {
                     GameObject.Find("Roller").transform.localPosition = new Vector3(bullDozerPosition, -0.5937253f, 0);
                     bullDozerPosition -= 0.1f;
-                    temp -= 3;
-                    f_tyre.transform.rotation = Quaternion.Euler(0, 0, -temp);
+                    tyreAngle -= 3;
+                    f_tyre.transform.rotation = Quaternion.Euler(0, 0, -tyreAngle);
                     b_tyre1.transform.rotation = f_tyre.transform.rotation;
                 }
                 if (GameObject.Find("Camera").transform.position.x <= -9.55f)

@@ -11,7 +11,7 @@ public class moveScript : MonoBehaviour {
 	private float CameraPosition;
 	private bool moveForward;
 	private bool MoveBackWard;
-	int temp;
+	int tyreAngle;
 
 	public GameObject f_tyre;
 	public GameObject b_tyre1;
@@ -68,8 +68,8 @@ public class moveScript : MonoBehaviour {
 		if(moveForward)
 		{
 			// 3 degrees per frame; the back tyre copies the front rotation.
-			temp = temp + 3;
-			f_tyre.transform.rotation = Quaternion.Euler(0,0,-temp);
+			tyreAngle = tyreAngle + 3;
+			f_tyre.transform.rotation = Quaternion.Euler(0,0,-tyreAngle);
 			b_tyre1.transform.rotation = f_tyre.transform.rotation;
 			bullDozerPosition +=0.1f;
 			this.gameObject.transform.localPosition= new Vector2(bullDozerPosition,0.26f);
@@ -111,8 +111,8 @@ public class moveScript : MonoBehaviour {
 			{
 				GameObject.Find ("BullDozer1").transform.localPosition = new Vector3(bullDozerPosition,0.26f,0f);
 				bullDozerPosition-=0.1f;
-				temp = temp - 3;
-				f_tyre.transform.rotation = Quaternion.Euler(0,0,-temp);
+				tyreAngle = tyreAngle - 3;
+				f_tyre.transform.rotation = Quaternion.Euler(0,0,-tyreAngle);
 				b_tyre1.transform.rotation = f_tyre.transform.rotation;
 			}
 
