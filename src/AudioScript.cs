@@ -64,59 +64,59 @@ public class AudioScript : MonoBehaviour {
 	/// A positive code starts a sound and the same negative code stops it; 0 and 50 both click, and
 	/// unknown codes do nothing.
 	/// </summary>
-	public void playMusic(int animation)
+	public void playMusic(int sound)
 	{
-		if(animation == 0)
+		if(sound == 0)
 		{
 			buttonClickSource.Play();
 			
 		}
-		else if(animation == -1)
+		else if(sound == -1)
 		{
 			bgMusicAudioSource.Play();
 			
 		}
-		else if(animation == 2)
+		else if(sound == 2)
 		{
 			busIdleSource.Play();
 			
 		}
-		else if(animation == -2)
+		else if(sound == -2)
 		{
 			busIdleSource.Stop();
 			
 		}
-		else if(animation == 3)
+		else if(sound == 3)
 		{
 			DownAudioSource.Play();
 			
 		}
-		else if(animation == -3)
+		else if(sound == -3)
 		{
 			DownAudioSource.Stop();
 			
 		}
-		else if(animation == 4)
+		else if(sound == 4)
 		{
 			UpAudioSource.Play();
 			
 		}
-		else if(animation == -4)
+		else if(sound == -4)
 		{
 			UpAudioSource.Stop();
 			
 		}
-		else if(animation == 5)
+		else if(sound == 5)
 		{
 			matchBoxStickAudioSource.Play();
 			
 		}
-		else if(animation == -5)
+		else if(sound == -5)
 		{
 			matchBoxStickAudioSource.Stop();
 			
 		}
-		else if(animation == 10)
+		else if(sound == 10)
 		{
 			// The upper bound is exclusive, so this picks 10 to 14, one of the five clips.
 			int random = Random.Range(10,15);
@@ -131,28 +131,28 @@ public class AudioScript : MonoBehaviour {
 			else if(random == 14)
 				appreciationAudioSource5.Play();
 		}
-		else if(animation == 20)
+		else if(sound == 20)
 		{
 			
 			truckSoundAudioSource.Play();
 		}
-		else if(animation == -20)
+		else if(sound == -20)
 		{
 			
 			truckSoundAudioSource.Stop();
 		}
-		else if(animation == 50)
+		else if(sound == 50)
 		{
 			
 			buttonClickSource.Play();
 		}
-		else if(animation == 60)
+		else if(sound == 60)
 		{
 			// This sound loops, so repeat calls do not restart it from the beginning.
 			if(!stoneSoundAudioSource.isPlaying)
 				stoneSoundAudioSource.Play();
 		}
-		else if(animation == -60)
+		else if(sound == -60)
 		{
 			stoneSoundAudioSource.Stop();
 		}

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class BulldozerMove2 : MonoBehaviour
 {
-	public static BulldozerMove2 obj = null;
+	public static BulldozerMove2 instance = null;
 
 	public static int bulldozerCounter;
 
@@ -31,7 +31,7 @@ public class BulldozerMove2 : MonoBehaviour
 
 	private void Start()
 	{
-		obj = this;
+		instance = this;
 		this.tempRightBtn.SetActive(false);
 		this.tempLeftButton.SetActive(true);
 		this.bullDozerPosition = -27.73325f;

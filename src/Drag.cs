@@ -35,12 +35,12 @@ public class Drag : MonoBehaviour
 	void OnMouseDrag()
 	{
 		
-		Vector3 coppPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
+		Vector3 mousePoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		
-		Vector3 perfect = Camera.main.ScreenToWorldPoint(coppPoint) + offset;
+		Vector3 worldPoint = Camera.main.ScreenToWorldPoint(mousePoint) + offset;
 		
 		// z is forced to 0 so a dragged object stays on the 2D plane.
-		gameObject.transform.position = new Vector3(perfect.x, perfect.y, 0);
+		gameObject.transform.position = new Vector3(worldPoint.x, worldPoint.y, 0);
 		
 		if(ActionMoveEvent != null)
 			ActionMoveEvent();

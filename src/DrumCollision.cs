@@ -19,7 +19,7 @@ public class DrumCollision : MonoBehaviour
     /// Per-instance timer for the return slide, set back to 0 after each slide. Only the moving
     /// drum's own instance advances it, so each slide starts from 0.
     /// </summary>
-    float ctimer = 0;
+    float slideTimer = 0;
     void Start()
     {
 
@@ -215,10 +215,10 @@ public class DrumCollision : MonoBehaviour
         if (counter == 1 && gameObject == drum1)
         {
             print("dd");
-            // Lerp clamps t at 1, so the slide takes about one second. At ctimer 0.5, drum1 is at
+            // Lerp clamps t at 1, so the slide takes about one second. At slideTimer 0.5, drum1 is at
             // (0.325, -0.915).
-            ctimer += Time.deltaTime * 1;
-            drum1.transform.localPosition = Vector3.Lerp(new Vector3(-0.09f, -0.11f, 0), new Vector3(0.74f, -1.72f, 0), ctimer);
+            slideTimer += Time.deltaTime * 1;
+            drum1.transform.localPosition = Vector3.Lerp(new Vector3(-0.09f, -0.11f, 0), new Vector3(0.74f, -1.72f, 0), slideTimer);
             // Reaching the target y ends the step: snap to the slot, advance the counter, reset
             // the timer and unlock the next drum.
             if (drum1.transform.localPosition.y <= -1.72f)
@@ -226,7 +226,7 @@ public class DrumCollision : MonoBehaviour
                 
                 drum1.transform.localPosition = new Vector3(0.74f, -1.72f, 0);
                 counter++;
-                ctimer = 0;
+                slideTimer = 0;
                 print("counter2 " + counter);
                 GameObject.Find("front1").GetComponent<SpriteRenderer>().sortingOrder = 8;
                // Drum2 only becomes draggable here, once Drum1 is back in its slot.
@@ -237,15 +237,15 @@ public class DrumCollision : MonoBehaviour
         else if (counter == 3 && gameObject == drum2)
         {
             print("dd");
-            ctimer += Time.deltaTime * 1;
-            drum2.transform.localPosition = Vector3.Lerp(new Vector3(-0.09f, -0.11f, 0), new Vector3(2.45f, -1.74f, 0), ctimer);
+            slideTimer += Time.deltaTime * 1;
+            drum2.transform.localPosition = Vector3.Lerp(new Vector3(-0.09f, -0.11f, 0), new Vector3(2.45f, -1.74f, 0), slideTimer);
             if (drum2.transform.localPosition.y <= -1.74f)
             {
                 
                 drum2.transform.localPosition = new Vector3(2.45f, -1.74f, 0);
                 counter++;
                 print("counter " + counter);
-                ctimer = 0;
+                slideTimer = 0;
                 GameObject.Find("front2").GetComponent<SpriteRenderer>().sortingOrder = 8;
                 GameObject.Find("Drum3").AddComponent<Level5_1_Drag>();
             }
@@ -255,15 +255,15 @@ public class DrumCollision : MonoBehaviour
         {
 
             print("dd");
-            ctimer += Time.deltaTime * 1;
-            drum3.transform.localPosition = Vector3.Lerp(new Vector3(-0.09f, -0.11f, 0), new Vector3(4.2f, -1.78f, 0), ctimer);
+            slideTimer += Time.deltaTime * 1;
+            drum3.transform.localPosition = Vector3.Lerp(new Vector3(-0.09f, -0.11f, 0), new Vector3(4.2f, -1.78f, 0), slideTimer);
             if (drum3.transform.localPosition.y <= -1.78f)
             {
                 
                 drum3.transform.localPosition = new Vector3(4.2f, -1.78f, 0);
                 counter++;
                 print("counter " + counter);
-                ctimer = 0;
+                slideTimer = 0;
                 GameObject.Find("front3").GetComponent<SpriteRenderer>().sortingOrder = 8;
             }
         }

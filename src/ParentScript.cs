@@ -16,7 +16,7 @@ public class ParentScript : MonoBehaviour
     public static int counter = 0;
     public static float MudScale = 1;
 
-    private float scale1;
+    private float layerScale;
     public GameObject door;
     public GameObject rightButton;
     public GameObject front;
@@ -24,7 +24,7 @@ public class ParentScript : MonoBehaviour
 
     void Start()
     {
-        scale1 = 0;
+        layerScale = 0;
         print("Start counter" + counter);
     }
 
@@ -93,7 +93,7 @@ public class ParentScript : MonoBehaviour
             StartCoroutine(doorUp());
             rightButton.SetActive(true);
             leftButton.SetActive(true);
-            BulldozerMove2.obj.Stop();
+            BulldozerMove2.instance.Stop();
             // Timed steps: particles stop at 3.5 s, buttons reset at 4 s, and counter advances at
             // 6 s, after scale() has finished with the current value.
             Invoke("activeButton", 4);
@@ -151,37 +151,37 @@ public class ParentScript : MonoBehaviour
     IEnumerator scale()
     {
         yield return new WaitForSeconds(1.5f);
-        // scale1 is reset at the end so the next fill starts from zero; counter above 5 grows
+        // layerScale is reset at the end so the next fill starts from zero; counter above 5 grows
         // nothing.
-        while (scale1 <= 1)
+        while (layerScale <= 1)
         {
             if (counter == 0)
             {
-                GameObject.Find("stone layer1").transform.localScale = new Vector2(scale1, scale1);
+                GameObject.Find("stone layer1").transform.localScale = new Vector2(layerScale, layerScale);
             }
             if (counter == 1)
             {
-                GameObject.Find("stone layer2").transform.localScale = new Vector2(scale1, scale1);
+                GameObject.Find("stone layer2").transform.localScale = new Vector2(layerScale, layerScale);
             }
             if (counter == 2)
             {
-                GameObject.Find("stone layer3").transform.localScale = new Vector2(scale1, scale1);
+                GameObject.Find("stone layer3").transform.localScale = new Vector2(layerScale, layerScale);
             }
             if (counter == 3)
             {
-                GameObject.Find("mud3").transform.localScale = new Vector2(scale1, scale1);
+                GameObject.Find("mud3").transform.localScale = new Vector2(layerScale, layerScale);
             }
             if (counter == 4)
             {
-                GameObject.Find("mud2").transform.localScale = new Vector2(scale1, scale1);
+                GameObject.Find("mud2").transform.localScale = new Vector2(layerScale, layerScale);
 
             }
             if (counter == 5)
             {
-                GameObject.Find("mud1").transform.localScale = new Vector2(scale1, scale1);
+                GameObject.Find("mud1").transform.localScale = new Vector2(layerScale, layerScale);
             }
 
-            scale1 += 0.03f;
+            layerScale += 0.03f;
             yield return new WaitForSeconds(0.05f);
         }
          AudioScript.instance.playMusic(10);
@@ -192,7 +192,7 @@ public class ParentScript : MonoBehaviour
         GameObject.Find("Hit_03").GetComponent<ParticleSystem>().Play();
         GameObject.Find("Hit_04").GetComponent<ParticleSystem>().Play();
         GameObject.Find("Hit_05").GetComponent<ParticleSystem>().Play();
-        scale1 = 0f;
+        layerScale = 0f;
     }
     
     

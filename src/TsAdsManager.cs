@@ -287,11 +287,11 @@ public class TsAdsManager : MonoBehaviour {
 			}
 
 		#elif UNITY_IOS
-			string[] ae;
+			string[] urlParts;
 
-			ae=AppleUrlLoc.Split(new char[]{'='}); 
+			urlParts=AppleUrlLoc.Split(new char[]{'='}); 
 
-			Application.OpenURL("https://itunes.apple.com/in/artist/dramelix-jain/id"+ae[3]);
+			Application.OpenURL("https://itunes.apple.com/in/artist/dramelix-jain/id"+urlParts[3]);
 
 		#endif
 		}
