@@ -213,7 +213,7 @@ public class Level3 : MonoBehaviour
 		{
 				mixtureBackBool = false;
 				Level3_Drag.spadeCounter = 0;
-				TriggerScript.vlcCounter = 1;
+				TriggerScript.tapeCounter = 1;
 				// Only raises the saved progress; replaying this level never lowers a higher
 				// unlock.
 				if (PlayerPrefs.GetInt ("Levels") < 3) {

@@ -115,7 +115,7 @@
 	        Level5_Drag.check1 = 1;
 	        Level5_Drag.check2 = 1;
 	        Level5_Drag.check3 = 1;
-	        Level5_Drag.StictCounter = 0;
+	        Level5_Drag.StickCounter = 0;
 	        BottomCollision.counter = 1;
 	        craneCounterRight = 0;
 	        craneCounterLeft = 0;

@@ -6,7 +6,7 @@ public class TriggerScript : MonoBehaviour {
 	/// <summary>
 	/// Static, so it is shared by every TriggerScript and survives a scene reload.
 	/// </summary>
-	public static int vlcCounter = 1;
+	public static int tapeCounter = 1;
 
 	public GameObject center;
 	public GameObject right;
@@ -79,13 +79,13 @@ public class TriggerScript : MonoBehaviour {
 		GameObject.Find("indicator").GetComponent<SpriteRenderer>().color = new Color( 1f, 1f, 1f, 1 );
 
 		// Values 2 and 3 select the clamp below and in Update.
-		vlcCounter ++;
+		tapeCounter ++;
 		
-		print(vlcCounter);
+		print(tapeCounter);
 
 		GameObject.Find("tape").AddComponent<Level1_Drag>();
 
-		if(vlcCounter == 2){
+		if(tapeCounter == 2){
 			// Snaps the tape back if it is past this stage's left bound, e.g. x -6.3 becomes
 			// -6.21.
 			if(GameObject.Find("tape").transform.localPosition.x <= -6.24){
@@ -94,7 +94,7 @@ public class TriggerScript : MonoBehaviour {
 		}
 
 
-		if(vlcCounter == 3){
+		if(tapeCounter == 3){
 			if(GameObject.Find("tape").transform.localPosition.x <= 0.01000071){
 				GameObject.Find("tape").transform.localPosition = new Vector3(0.03000069f,0.65f,-1f);
 			}
@@ -111,14 +111,14 @@ public class TriggerScript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Same clamps as counterPlusPlus, repeated every frame while the tape is dragged.
-		if(vlcCounter == 2){
+		if(tapeCounter == 2){
 			if(tape.transform.localPosition.x <= -6.24){
 				tape.transform.localPosition = new Vector3(-6.21f,0.6f,-1f);
 			}
 		}
 		
 
-		if(vlcCounter == 3){
+		if(tapeCounter == 3){
 			if(tape.transform.localPosition.x <= 0.01000071){
 				tape.transform.localPosition = new Vector3(0.03000069f,0.65f,-1f);
 			}

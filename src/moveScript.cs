@@ -52,7 +52,7 @@ public class moveScript : MonoBehaviour {
 
 	public void nextLevel()
 	{
-		TriggerScript.vlcCounter = 1;
+		TriggerScript.tapeCounter = 1;
 		// Only raises the saved progress, so replaying this level never relocks later ones.
 		if(PlayerPrefs.GetInt("Levels")<1)
 		{

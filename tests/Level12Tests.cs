@@ -40,7 +40,7 @@ public class Level12Tests
 		Assert.Equal(1, Game.Praises(audio));
 		Host.Seconds(2.1f);
 		Assert.Equal(-1.9f, camera.transform.position.x, 3);
-		Assert.Equal(2, TriggerScript.vlcCounter);
+		Assert.Equal(2, TriggerScript.tapeCounter);
 		Assert.NotNull(tape.GetComponent<Level1_Drag>());
 		Assert.Equal(1f, GameObject.Find("indicator").GetComponent<SpriteRenderer>().color.a);
 		Host.Drag(tape, new Vector3(-8, 0.6f, 0));
@@ -53,7 +53,7 @@ public class Level12Tests
 		Host.Touch(tape, t2);
 		Host.Seconds(2.1f);
 		Assert.Equal(4.24f, camera.transform.position.x, 3);
-		Assert.Equal(3, TriggerScript.vlcCounter);
+		Assert.Equal(3, TriggerScript.tapeCounter);
 
 		Host.Drag(tape, t3.transform.position);
 		Host.Touch(tape, t3);
@@ -64,7 +64,7 @@ public class Level12Tests
 		Assert.Equal(-9.57f, camera.transform.position.x, 3);
 		Assert.True(groups[0].activeSelf && groups[2].activeSelf && !groups[1].activeSelf);
 		Assert.True(GameObject.Find("Right").GetComponent<Button>().interactable);
-		Assert.Equal(3, TriggerScript.vlcCounter);
+		Assert.Equal(3, TriggerScript.tapeCounter);
 	}
 
 	[Fact]
@@ -120,13 +120,13 @@ public class Level12Tests
 		Assert.Equal(273f, next.transform.localPosition.x, 3);
 		Assert.Equal(-171f, next.transform.localPosition.y, 3);
 
-		TriggerScript.vlcCounter = 3;
+		TriggerScript.tapeCounter = 3;
 		Host.SceneLoaded = Scenes.Build;
 		Host.Click(next);
 		Host.Step(2);
 		Assert.Equal("Selection", Host.ActiveScene);
 		Assert.Equal(1, PlayerPrefs.GetInt("Levels"));
-		Assert.Equal(1, TriggerScript.vlcCounter);
+		Assert.Equal(1, TriggerScript.tapeCounter);
 		Assert.True(GameObject.Find("Level2").GetComponent<tk2dButton>().enabled);
 	}
 

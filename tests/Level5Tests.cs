@@ -63,7 +63,7 @@ public class Level5Tests
 		Assert.NotNull(GameObject.Find("indicator").GetComponent<DownArrowEffect>());
 
 		Game.Drop(match, GameObject.Find("MatchBox"));
-		Assert.Equal(1, Level5_Drag.StictCounter);
+		Assert.Equal(1, Level5_Drag.StickCounter);
 		Assert.Null(match.GetComponent<Level5_Drag>());
 		Assert.True(Host.RunUntil(() => match.GetComponent<Level5_Drag>() != null, 3));
 		Assert.Equal(-6.04f, match.transform.localPosition.x, 3);
@@ -72,7 +72,7 @@ public class Level5Tests
 		for (int i = 1; i <= 3; i++)
 		{
 			Game.Drop(match, GameObject.Find("Drum" + i));
-			Assert.Equal(i + 1, Level5_Drag.StictCounter);
+			Assert.Equal(i + 1, Level5_Drag.StickCounter);
 			Assert.True(GameObject.Find(fires[i - 1]).GetComponent<ParticleSystem>().isPlaying);
 			Assert.False(GameObject.Find("Drum" + i).GetComponent<BoxCollider>().enabled);
 		}
@@ -102,7 +102,7 @@ public class Level5Tests
 
 		level.nextLevel();
 		Host.Step();
-		Assert.Equal(0, Level5_Drag.StictCounter);
+		Assert.Equal(0, Level5_Drag.StickCounter);
 		Assert.Equal(1, BottomCollision.counter);
 		Assert.Equal("Level5_1", Host.ActiveScene);
 	}
@@ -113,14 +113,14 @@ public class Level5Tests
 		BuildLevel5();
 		GameObject match = GameObject.Find("matcheks"), drum1 = GameObject.Find("Drum1");
 		Game.Drop(match, drum1);
-		Assert.Equal(0, Level5_Drag.StictCounter);
+		Assert.Equal(0, Level5_Drag.StickCounter);
 		Assert.False(GameObject.Find("fire111").GetComponent<ParticleSystem>().isPlaying);
 		Game.Drop(match, GameObject.Find("MatchBox"));
 		Host.Seconds(1.5f);
 		Game.Drop(match, drum1);
 		Game.Drop(match, drum1);
 		Game.Drop(match, GameObject.Find("MatchBox"));
-		Assert.Equal(2, Level5_Drag.StictCounter);
+		Assert.Equal(2, Level5_Drag.StickCounter);
 		Assert.Equal(2, Level5_Drag.check3);
 	}
 
