@@ -28,7 +28,7 @@ public class FinalScene : MonoBehaviour
     {
         GameObject.Find("Tracktor1").transform.localPosition = new Vector2(18.42f,-2.58f);
         GameObject.Find("Tractor3").transform.localPosition = new Vector2(-1.77f, -1.25f);
-        GameObject.Find("Tracktor2").transform.localPosition = new Vector2(-7.83f, -1.25f); ;
+        GameObject.Find("Tracktor2").transform.localPosition = new Vector2(-7.83f, -1.25f);
         GameObject.Find("Tractor4").transform.localPosition = new Vector2(-14.8f, -1.25f);
         iTween.MoveTo(GameObject.Find("Tracktor1"), iTween.Hash("x", -7.2f, "y", -2.58f, "time", 5f, "Islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "", "oncompleteTarget", gameObject));
         // Only the camera tween names a callback. truck1 hands to truck2 and truck2 back to
@@ -47,7 +47,7 @@ public class FinalScene : MonoBehaviour
     void truck2()
     {
         GameObject.Find("Tractor4").transform.localPosition = new Vector2(-7.8f, -1.25f);
-        GameObject.Find("Tracktor2").transform.localPosition = new Vector2(-7.83f, -1.25f); ;
+        GameObject.Find("Tracktor2").transform.localPosition = new Vector2(-7.83f, -1.25f);
         iTween.MoveTo(GameObject.Find("Tractor4"), iTween.Hash("x", 18.46f, "y", -1.25f, "time", 5f, "Islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "", "oncompleteTarget", gameObject));
         iTween.MoveTo(GameObject.Find("Tracktor2"), iTween.Hash("x", 18.46f,  "y", -1.25f, "time", 5f, "Islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "", "oncompleteTarget", gameObject));
         iTween.MoveTo(GameObject.Find("Main Camera"), iTween.Hash("x", 1.52f, "y", 0.82f, "z",-10f ,"time", 5f, "Islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "truck1", "oncompleteTarget", gameObject));

@@ -159,21 +159,16 @@ public class TsAdsManager : MonoBehaviour {
 
 	public void InitializeUnityAds() {
 
-		string AndroidUnityAdIDLoc = null;
-		string IOSUnityAdIDLoc = null;	
-
 		#if UNITY_EDITOR || UNITY_ANDROID
 
-		AndroidUnityAdIDLoc = AndroidUnityIDLoc;
         if (Advertisement.isSupported)
         {
-			Advertisement.Initialize(AndroidUnityAdIDLoc);				
+			Advertisement.Initialize(AndroidUnityIDLoc);				
         }
 		#elif UNITY_IOS
-		IOSUnityAdIDLoc = IOSUnityIDLoc;
 		if (Advertisement.isSupported)
 		{
-		Advertisement.Initialize(IOSUnityAdIDLoc);             
+		Advertisement.Initialize(IOSUnityIDLoc);             
 		}
 		#endif
 
@@ -183,10 +178,7 @@ public class TsAdsManager : MonoBehaviour {
 
 	public static void ShowUnityAd()
 	{
-		string AndroidUnityAdIDLoc = null;
-		string IOSUnityAdIDLoc = null;	
 		#if UNITY_EDITOR || UNITY_ANDROID
-		AndroidUnityAdIDLoc = AndroidUnityIDLoc;
 
 		if (Advertisement.IsReady())
 		{
@@ -199,7 +191,6 @@ public class TsAdsManager : MonoBehaviour {
 
 		#elif UNITY_IOS
 
-		IOSUnityAdIDLoc = IOSUnityIDLoc;
 		if (Advertisement.IsReady())
 		{
 		Advertisement.Show();
