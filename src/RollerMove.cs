@@ -7,7 +7,7 @@ public class RollerMove : MonoBehaviour
 {
 
     /// <summary>
-    /// The static variable of selcted object
+    /// Static count of the mud patches cleared so far, 0 to 3; each value has its own stop points.
     /// </summary>
     public static int mudCounter;
     /// <summary>
