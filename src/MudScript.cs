@@ -32,7 +32,7 @@ public class MudScript : MonoBehaviour {
 				// zero, and the next pass clears the patch.
 				if(MudScale > 0)
 					{ 
-						MudScale = Mathf.Max(MudScale - 0.095f, 0);
+						MudScale -= 0.095f;
 						print (" MudScale " + MudScale);
 						GameObject.Find("mud1").transform.localScale = new Vector2(MudScale,MudScale);
 						GameObject.Find("stone layer1").transform.localScale = new Vector2(MudScale,MudScale);
@@ -65,7 +65,7 @@ public class MudScript : MonoBehaviour {
 
 				if(MudScale > 0)
 				{ 
-					MudScale = Mathf.Max(MudScale - 0.095f, 0);
+					MudScale -= 0.095f;
 					print (" MudScale " + MudScale);
 					GameObject.Find("mud2").transform.localScale = new Vector2(MudScale,MudScale);
 					GameObject.Find("stone layer2").transform.localScale = new Vector2(MudScale,MudScale);
@@ -92,7 +92,7 @@ public class MudScript : MonoBehaviour {
 
 			if(MudScale > 0)
 			{ 
-				MudScale = Mathf.Max(MudScale - 0.095f, 0);
+				MudScale -= 0.095f;
 				print (" MudScale " + MudScale);
 				GameObject.Find("mud3").transform.localScale = new Vector2(MudScale,MudScale);
 				GameObject.Find("stone layer3").transform.localScale = new Vector2(MudScale,MudScale);

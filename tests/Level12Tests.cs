@@ -222,7 +222,8 @@ public class Level12Tests
 			Assert.Equal(0.905f, muds[i + 1].transform.localScale.x, 3);
 			Assert.Equal(0.905f, holes[i + 1].transform.localScale.x, 3);
 			Assert.Equal(0.905f, GameObject.Find("stone layer" + (i + 1)).transform.localScale.x, 3);
-			while (RollerMove.mudCounter == i) Host.Touch(roller, muds[i + 1]);
+			for (int pass = 0; pass < 12 && RollerMove.mudCounter == i; pass++) Host.Touch(roller, muds[i + 1]);
+			Assert.Equal(i + 1, RollerMove.mudCounter);
 			Assert.Equal(0f, muds[i + 1].transform.localScale.x);
 			if (i < 2) Assert.Equal(1f, muds[i + 2].transform.localScale.x);
 		}

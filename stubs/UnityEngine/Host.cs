@@ -112,7 +112,8 @@ namespace UnityEngine
 
 		/// <summary>
 		/// Reports that two objects touch: OnTriggerEnter, or OnTriggerEnter2D for 2D colliders, goes to
-		/// the scripts of both, only while both colliders are enabled.
+		/// the scripts of both, only while both colliders are enabled and neither object is scaled to zero
+		/// on x or y (a collider with no area, as in the engine).
 		/// </summary>
 		public static void Touch(GameObject a, GameObject b)
 		{
@@ -123,10 +124,16 @@ namespace UnityEngine
 		static bool Contact<T>(GameObject a, GameObject b, string message) where T : Behaviour
 		{
 			T ca = a.components.OfType<T>().FirstOrDefault(), cb = b.components.OfType<T>().FirstOrDefault();
-			if (ca is null || cb is null || !ca.isActiveAndEnabled || !cb.isActiveAndEnabled) return false;
+			if (ca is null || cb is null || !ca.isActiveAndEnabled || !cb.isActiveAndEnabled || Flat(a) || Flat(b)) return false;
 			foreach (MonoBehaviour m in a.components.OfType<MonoBehaviour>().ToList()) Player.Call(m, message, cb);
 			foreach (MonoBehaviour m in b.components.OfType<MonoBehaviour>().ToList()) Player.Call(m, message, ca);
 			return true;
+		}
+
+		static bool Flat(GameObject go)
+		{
+			Vector3 s = go.transform.lossyScale;
+			return s.x == 0 || s.y == 0;
 		}
 
 		public static void HoldKey(KeyCode key) { Input.held.Add(key); }

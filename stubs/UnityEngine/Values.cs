@@ -135,8 +135,6 @@ namespace UnityEngine
 	{
 		public static float Clamp01(float v) { return v < 0 ? 0 : v > 1 ? 1 : v; }
 
-		public static float Max(float a, float b) { return a > b ? a : b; }
-
 		/// <summary>Wraps t into 0..length.</summary>
 		public static float Repeat(float t, float length)
 		{
